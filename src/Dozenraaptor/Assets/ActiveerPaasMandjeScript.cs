@@ -1,0 +1,9 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ActiveerPaasMandjeScript : MonoBehaviour {
+
+	public ActiveerPaasMandjeScript () {}
+
+	public new void Main () {}
+}

@@ -1,0 +1,134 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class SteenScript : MonoBehaviour
+{
+	public MijnenScript MiningScript;
+
+	public GameObject[] GeenErtsen;
+
+	public GameObject[] IJzerErtsen;
+
+	public GameObject[] GoudErtsen;
+
+	public GameObject[] KolenErtsen;
+
+	public int KleurGetal;
+
+	public GameObject Speler;
+
+	public int ItemNummer;
+
+	public float afstandspeler;
+
+	public string steenKleur;
+
+	public int typenummer;
+
+	public virtual void setData(object setKleur)
+	{
+		KleurGetal = RuntimeServices.UnboxInt32(setKleur);
+		int num = default(int);
+		num = 0;
+		while (num < Extensions.get_length(GeenErtsen))
+		{
+			GeenErtsen[num].SetActive(KleurGetal == 0);
+			num++;
+		}
+		num = 0;
+		while (num < Extensions.get_length(KolenErtsen))
+		{
+			KolenErtsen[num].SetActive(KleurGetal == 1);
+			num++;
+		}
+		num = 0;
+		while (num < Extensions.get_length(IJzerErtsen))
+		{
+			IJzerErtsen[num].SetActive(KleurGetal == 2);
+			num++;
+		}
+		num = 0;
+		while (num < Extensions.get_length(GoudErtsen))
+		{
+			GoudErtsen[num].SetActive(KleurGetal == 3);
+			num++;
+		}
+	}
+
+	public virtual void suggestData(int getal)
+	{
+		if (KleurGetal != 0)
+		{
+			return;
+		}
+		KleurGetal = getal;
+		int num = default(int);
+		num = 0;
+		while (num < Extensions.get_length(GeenErtsen))
+		{
+			GeenErtsen[num].SetActive(KleurGetal == 0);
+			num++;
+		}
+		num = 0;
+		while (num < Extensions.get_length(KolenErtsen))
+		{
+			KolenErtsen[num].SetActive(KleurGetal == 1);
+			num++;
+		}
+		num = 0;
+		while (num < Extensions.get_length(IJzerErtsen))
+		{
+			IJzerErtsen[num].SetActive(KleurGetal == 2);
+			num++;
+		}
+		num = 0;
+		while (num < Extensions.get_length(GoudErtsen))
+		{
+			GoudErtsen[num].SetActive(KleurGetal == 3);
+			num++;
+		}
+	}
+
+	public virtual void OnActivate()
+	{
+		if (!RuntimeServices.ToBool(MiningScript.menuOpen))
+		{
+			Vector3 val = default(Vector3);
+			val.x = ((Component)this).transform.position.x - Speler.transform.position.x;
+			val.z = ((Component)this).transform.position.z - Speler.transform.position.z;
+			afstandspeler = Mathf.Sqrt(Mathf.Pow(val.x, 2f) + Mathf.Pow(val.z, 2f));
+			if (MiningScript.getHouweelLevel() > 0 && afstandspeler < 12f && MiningScript.PlaatsVrij())
+			{
+				if (KleurGetal == 0 && steenKleur.Equals("grijs"))
+				{
+					ItemNummer = 1;
+				}
+				if (KleurGetal == 0 && steenKleur.Equals("bruin"))
+				{
+					ItemNummer = 2;
+				}
+				if (KleurGetal == 1)
+				{
+					ItemNummer = 20;
+				}
+				if (KleurGetal == 2)
+				{
+					ItemNummer = 11;
+				}
+				if (KleurGetal == 3)
+				{
+					ItemNummer = 13;
+				}
+				MiningScript.AddItem(ItemNummer);
+				setData(0);
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
