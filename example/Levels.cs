@@ -120,6 +120,7 @@ public static class Levels
 
 		GameObject overzet = new GameObject("Overzetten");
 		overzet.AddComponent<overzetten>();
+		overzet.AddComponent<VersleutelScript>();
 	}
 
 	static void Level2()
@@ -127,7 +128,8 @@ public static class Levels
 		GameObject spel = new GameObject("Spel");
 		ItemScript items = spel.AddComponent<ItemScript>();
 		LeesItems(items);
-		saveinv save = spel.AddComponent<saveinv>();
+		spel.AddComponent<saveinv>();
+		spel.AddComponent<VersleutelScript>();
 		InventoryScript rugzak = spel.AddComponent<InventoryScript>();
 		ToolsScript tools = spel.AddComponent<ToolsScript>();
 		spel.AddComponent<ChatMenuScript>();

@@ -25,6 +25,7 @@ public class Gastheer
 	{
 		if (level == "writePNG") Levels.BouwWritePNG();
 		else Levels.Bouw(int.Parse(level));
+		Frames(1);
 	}
 
 	public static void Main(string[] args)
@@ -68,7 +69,7 @@ public class Gastheer
 		}
 		if (rest != "") Frames(1);
 		Input.Klik(knop);
-		Frames(1);
+		Frames(2);
 	}
 
 	public void Voer(string regel)

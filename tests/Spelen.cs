@@ -24,6 +24,35 @@ public class Spelen
 		spel = new Gastheer(uit);
 	}
 
+	// Het hoofdmenu na het beginscherm, en een nieuw spel op een plek
+	protected void Hoofdmenu()
+	{
+		spel.Start("0");
+		Voer("wacht 8");
+	}
+
+	protected void NieuwSpel(int plek)
+	{
+		Hoofdmenu();
+		Voer("klik Nieuw Spel", "klik Level " + plek);
+	}
+
+	protected string Bestand(int plek)
+	{
+		return Path.Combine(appdata, "SwapeCraft", "saves", "save " + plek, "inv.scd");
+	}
+
+	// Een klik op het midden van een vak van 50 bij 50 met de linkerbovenhoek op x, y
+	protected static string Vak(float x, float y, string klik = "klik")
+	{
+		return klik + " " + (x + 25) + " " + (y + 25);
+	}
+
+	protected void Commando(string tekst)
+	{
+		Voer("toets /", "typ " + tekst, "toets return");
+	}
+
 	protected void Voer(params string[] regels)
 	{
 		foreach (string regel in regels) spel.Voer(regel);

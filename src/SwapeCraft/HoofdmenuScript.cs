@@ -46,7 +46,7 @@ public class HoofdmenuScript : MonoBehaviour
         }
         if (nieuwSpelScherm && !verwijdermode)
         {
-            if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 180, 300, 50), "Level 1")) if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 1\\")))
+            if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 180, 300, 50), "Level 1")) if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 1/")))
                 {
                     levelnummer = 1;
                     nieuwSpel = true;
@@ -60,7 +60,7 @@ public class HoofdmenuScript : MonoBehaviour
                     Application.LoadLevel(2);
                     nieuwSpelScherm = false;
                 }
-            if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 115, 300, 50), "Level 2")) if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 2\\")))
+            if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 115, 300, 50), "Level 2")) if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 2/")))
                 {
                     levelnummer = 2;
                     nieuwSpel = true;
@@ -74,7 +74,7 @@ public class HoofdmenuScript : MonoBehaviour
                     Application.LoadLevel(2);
                     nieuwSpelScherm = false;
                 }
-            if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 50, 300, 50), "Level 3")) if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 3\\")))
+            if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 50, 300, 50), "Level 3")) if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 3/")))
                 {
                     levelnummer = 3;
                     nieuwSpel = true;
@@ -88,7 +88,7 @@ public class HoofdmenuScript : MonoBehaviour
                     Application.LoadLevel(2);
                     nieuwSpelScherm = false;
                 }
-            if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 15, 300, 50), "Level 4")) if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 4\\")))
+            if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 15, 300, 50), "Level 4")) if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 4/")))
                 {
                     levelnummer = 4;
                     nieuwSpel = true;
@@ -102,7 +102,7 @@ public class HoofdmenuScript : MonoBehaviour
                     Application.LoadLevel(2);
                     nieuwSpelScherm = false;
                 }
-            if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 80, 300, 50), "Level 5")) if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 5\\")))
+            if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 80, 300, 50), "Level 5")) if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 5/")))
                 {
                     levelnummer = 5;
                     nieuwSpel = true;
@@ -125,7 +125,7 @@ public class HoofdmenuScript : MonoBehaviour
         }
         if (spelLadenScherm && !verwijdermode)
         {
-            if (System.IO.File.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 1\\inv.scd")))
+            if (System.IO.File.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 1/inv.scd")))
             {
                 if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 180, 300, 50), "Level 1"))
                 {
@@ -136,7 +136,7 @@ public class HoofdmenuScript : MonoBehaviour
                 }
             }
             else GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 180, 300, 50), "Level 1", FouteKnopStijl);
-            if (System.IO.File.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 2\\inv.scd")))
+            if (System.IO.File.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 2/inv.scd")))
             {
                 if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 115, 300, 50), "Level 2"))
                 {
@@ -147,7 +147,7 @@ public class HoofdmenuScript : MonoBehaviour
                 }
             }
             else GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 115, 300, 50), "Level 2", FouteKnopStijl);
-            if (System.IO.File.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 3\\inv.scd")))
+            if (System.IO.File.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 3/inv.scd")))
             {
                 if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 50, 300, 50), "Level 3"))
                 {
@@ -158,7 +158,7 @@ public class HoofdmenuScript : MonoBehaviour
                 }
             }
             else GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 50, 300, 50), "Level 3", FouteKnopStijl);
-            if (System.IO.File.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 4\\inv.scd")))
+            if (System.IO.File.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 4/inv.scd")))
             {
                 if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 15, 300, 50), "Level 4"))
                 {
@@ -169,7 +169,7 @@ public class HoofdmenuScript : MonoBehaviour
                 }
             }
             else GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 15, 300, 50), "Level 4", FouteKnopStijl);
-            if (System.IO.File.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 5\\inv.scd")))
+            if (System.IO.File.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 5/inv.scd")))
             {
                 if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 80, 300, 50), "Level 5"))
                 {
@@ -189,7 +189,7 @@ public class HoofdmenuScript : MonoBehaviour
         }
         if (verwijdermode && !verwijderBevestigingsmenuActief)
         {
-            if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 1\\")))
+            if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 1/")))
             {
                 if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 180, 300, 50), "Level 1"))
                 {
@@ -198,7 +198,7 @@ public class HoofdmenuScript : MonoBehaviour
                 }
             }
             else GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 180, 300, 50), "Level 1", FouteKnopStijl);
-            if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 2\\")))
+            if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 2/")))
             {
                 if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 115, 300, 50), "Level 2"))
                 {
@@ -207,7 +207,7 @@ public class HoofdmenuScript : MonoBehaviour
                 }
             }
             else GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 115, 300, 50), "Level 2", FouteKnopStijl);
-            if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 3\\")))
+            if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 3/")))
             {
                 if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 50, 300, 50), "Level 3"))
                 {
@@ -216,7 +216,7 @@ public class HoofdmenuScript : MonoBehaviour
                 }
             }
             else GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 50, 300, 50), "Level 3", FouteKnopStijl);
-            if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 4\\")))
+            if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 4/")))
             {
                 if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 15, 300, 50), "Level 4"))
                 {
@@ -225,7 +225,7 @@ public class HoofdmenuScript : MonoBehaviour
                 }
             }
             else GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 15, 300, 50), "Level 4", FouteKnopStijl);
-            if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save 5\\")))
+            if (System.IO.Directory.Exists(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save 5/")))
             {
                 if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 80, 300, 50), "Level 5"))
                 {
@@ -258,7 +258,7 @@ public class HoofdmenuScript : MonoBehaviour
             if (GUI.Button(new Rect(Screen.width / 2 - 120, Screen.height / 2 + 8, 100, 50), "Annuleren")) verwijderBevestigingsmenuActief = false;
             if (GUI.Button(new Rect(Screen.width / 2 + 4, Screen.height / 2 + 8, 100, 50), "Doorgaan"))
             {
-                System.IO.Directory.Delete(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(appdata, "\\SwapeCraft\\saves\\save "), levelnummer), "\\"), true);
+                System.IO.Directory.Delete(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(appdata, "/SwapeCraft/saves/save "), levelnummer), "/"), true);
                 verwijderBevestigingsmenuActief = false;
             }
         }

@@ -13,10 +13,11 @@ namespace UnityEngine
 		public Rect rect;
 		public string tekst;
 		public string tooltip;
+		public string stijl;
 
 		public override string ToString()
 		{
-			return soort + " (" + rect.x + ", " + rect.y + ", " + rect.width + ", " + rect.height + ") \"" + tekst.Replace("\n", "\\n") + "\"" + (tooltip == null ? "" : " tooltip \"" + tooltip + "\"");
+			return soort + " (" + rect.x + ", " + rect.y + ", " + rect.width + ", " + rect.height + ") \"" + tekst.Replace("\n", "\\n") + "\"" + (tooltip == null ? "" : " tooltip \"" + tooltip + "\"") + (stijl == null ? "" : " stijl " + stijl);
 		}
 	}
 
@@ -85,18 +86,19 @@ namespace UnityEngine
 		}
 
 		// Waar als de klik van dit frame in de knop ligt en geen eerdere knop hem nam
-		static bool Knop(Rect rect, string tekst)
+		static bool Knop(Rect rect, string tekst, GUIStyle stijl)
 		{
 			Teken("Button", rect, tekst, null);
+			if (stijl != null) getekend[getekend.Count - 1].stijl = stijl.name;
 			if (Input.klikKnop < 0 || klikGebruikt || !rect.Contains(Muis)) return false;
 			klikGebruikt = true;
 			return true;
 		}
 
-		public static bool Button(Rect rect, string tekst) { return Knop(rect, tekst); }
-		public static bool Button(Rect rect, string tekst, GUIStyle stijl) { return Knop(rect, tekst); }
-		public static bool Button(Rect rect, Texture beeld) { return Knop(rect, Naam(beeld)); }
-		public static bool Button(Rect rect, Texture beeld, GUIStyle stijl) { return Knop(rect, Naam(beeld)); }
+		public static bool Button(Rect rect, string tekst) { return Knop(rect, tekst, null); }
+		public static bool Button(Rect rect, string tekst, GUIStyle stijl) { return Knop(rect, tekst, stijl); }
+		public static bool Button(Rect rect, Texture beeld) { return Knop(rect, Naam(beeld), null); }
+		public static bool Button(Rect rect, Texture beeld, GUIStyle stijl) { return Knop(rect, Naam(beeld), stijl); }
 
 		public static void Label(Rect rect, string tekst) { Teken("Label", rect, tekst, null); }
 		public static void Label(Rect rect, string tekst, GUIStyle stijl) { Teken("Label", rect, tekst, null); }

@@ -154,7 +154,7 @@ public class saveinv : MonoBehaviour
        	if(!Application.isWebPlayer)
 		{
 	        appdata = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			Directory.CreateDirectory(appdata + "\\SwapeCraft\\saves\\");
+			Directory.CreateDirectory(appdata + "/SwapeCraft/saves/");
 			
 			// Level laden adhv hoofdmenu
 			if(GameObject.FindWithTag("HoofdmenuObject"))
@@ -165,7 +165,7 @@ public class saveinv : MonoBehaviour
 				savebestand = hoofdmenuScript.levelnummer;
 				
 				// Nu de map maken van het geselecteerde level
-				Directory.CreateDirectory(appdata + "\\SwapeCraft\\saves\\save " + savebestand + "\\");
+				Directory.CreateDirectory(appdata + "/SwapeCraft/saves/save " + savebestand + "/");
 				
 				// Laden en levelnummer doorsturen
 				gameObject.SendMessage("setsave", savebestand);
@@ -178,7 +178,7 @@ public class saveinv : MonoBehaviour
 				savebestand = 0;
 				
 				// Nu de map maken van het geselecteerde level
-				Directory.CreateDirectory(appdata + "\\SwapeCraft\\saves\\save " + savebestand + "\\");
+				Directory.CreateDirectory(appdata + "/SwapeCraft/saves/save " + savebestand + "/");
 				
 				// Laden en levelnummer doorsturen
 				laden(false);
