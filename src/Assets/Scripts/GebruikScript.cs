@@ -71,7 +71,7 @@ public class GebruikScript : MonoBehaviour
 			{
 				RugzakScript.PlaatsKruidenItem(ItemPlaats, 0, 0);
 				LevensScript.toevoegen(1);
-				ChatMenuScript.voegToe("Het " + ItemNamen[500] + " herstelde je een beetje.");
+				ChatMenuScript.voegToe("Het " + ItemNamen[501] + " herstelde je een beetje.");
 				gebruikt = true;
 			}
 			break;
