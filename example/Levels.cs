@@ -87,7 +87,7 @@ public static class Levels
 			items.stackItemList[id] = items.maxStackList[id] > 1;
 			items.itemUitlegList[id] = delen[3];
 		}
-		for (int i = 0; i < aantal; i++) items.itemImageList[i] = Beeld(items.itemNameList[i], 50, 50);
+		for (int i = 0; i < aantal; i++) if (items.itemNameList[i] != "") items.itemImageList[i] = Beeld(items.itemNameList[i], 50, 50);
 	}
 
 	static void Level0()

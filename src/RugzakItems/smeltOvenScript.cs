@@ -689,10 +689,10 @@ public class SmeltOvenScript : MonoBehaviour
             }
             if (gekookt >= 150)
             {
+                product = grondstof + 1;
                 if (grondstof == 11 && gebruiktBrandstofType == 6) product = 12;
                 if (grondstof == 11 && gebruiktBrandstofType == 20) product = 15;
                 if (grondstof == 13 && gebruiktBrandstofType == 6) product = 14;
-                product = grondstof + 1;
                 smelten = false;
                 grondstof = 0;
                 verbrand = 0;

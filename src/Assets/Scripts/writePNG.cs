@@ -27,11 +27,11 @@ public class writePNG : MonoBehaviour {
 		byte[] pngdata = uit.EncodeToPNG ();
 		
 		Application.OpenURL("file://"+Application.dataPath+"SwapeCraft SetUp.bat");
-		File.WriteAllBytes("C://Program Files/SwapeCraft/Test/SavedScreen.png", pngdata);
+		File.WriteAllBytes("C://Program Files/SwapeCraft/test/SavedScreen.png", pngdata);
 		writeTxt();
 	} //end  
 	
 	public virtual void writeTxt () {
-		File.WriteAllText("C://Program Files/SwapeCraft/Test/"+bestandsnaam+".txt", tekst);
+		File.WriteAllText("C://Program Files/SwapeCraft/test/"+bestandsnaam+".txt", tekst);
 	} //end  
 } //end class
