@@ -1,4 +1,4 @@
-// De gastheer van SwapeCraft: doet wat Unity deed. Start met: dotnet run --project example -- [--versie-url URL] [0|1|2|writePNG]
+// De gastheer van SwapeCraft: doet wat Unity deed. Start met: dotnet run --project example -- [--versie-url URL] [0|2|writePNG]
 // en lees een commando per regel (zie README.md).
 using System;
 using System.Collections;
