@@ -101,6 +101,27 @@ public class OpslagTests : Spelen
 	}
 
 	[Fact]
+	public void OudeInstallatieMetSpelbestandenWordtOmgezet()
+	{
+		// Versie 0 in de oude programmamap, met het spel er nog naast: 2 was hout
+		string oud = "C://Program Files/SwapeCraft/";
+		Directory.CreateDirectory(oud + "saves");
+		File.WriteAllText(oud + "SwapeCraft.exe", "");
+		File.WriteAllText(oud + "saves/01.scinv", "2" + string.Concat(Enumerable.Repeat(",0", 87)));
+		try
+		{
+			Hoofdmenu();
+			Voer("klik Spel Laden", "klik Level 1");
+			Assert.Equal(6, Rugzak.generalInventoryList[0]);
+			Assert.True(File.Exists(oud + "SwapeCraft.exe"));
+		}
+		finally
+		{
+			Directory.Delete("C:", true);
+		}
+	}
+
+	[Fact]
 	public void WijzigingenStaanNaHetOpslaanInHetBestand()
 	{
 		spel.Start("2");
@@ -126,6 +147,8 @@ public class OpslagTests : Spelen
 		Assert.False(OpScherm("Spel Hervatten") || Rugzak.menuOpen);
 		Voer("toets escape", "klik Opties");
 		Assert.False(OpScherm("Spel Hervatten"));
+		Voer("toets escape", "toets escape");
+		Assert.False(Rugzak.menuOpen);
 		Voer("toets escape");
 		File.Delete(Bestand(0));
 		Voer("klik Afsluiten");

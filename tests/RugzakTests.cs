@@ -37,6 +37,8 @@ public class RugzakTests : Spelen
 		Assert.Equal(25, Rugzak.generalInventoryList[7]);
 		Voer("klik rugzakKnopIMG");
 		Assert.True(Rugzak.actief);
+		Voer(RugzakVak(1), RugzakVak(7), "toets i");
+		Assert.Equal(new[] { 25, 0, 0, 0, 0, 0, 0, 6 }, Rugzak.generalInventoryList.Take(8));
 	}
 
 	[Fact]
@@ -144,6 +146,9 @@ public class RugzakTests : Spelen
 		Assert.Equal(99, Rugzak.aantalGeneralInventoryList[1]);
 		Commando("leeg rugzak");
 		Assert.All(Rugzak.generalInventoryList, item => Assert.Equal(0, item));
+		Commando("geef 21");
+		Assert.Equal(21, Rugzak.generalInventoryList[0]);
+		Assert.Equal(1, Rugzak.aantalGeneralInventoryList[0]);
 		Motor.Zoek("Speler").transform.position = new Vector3(0, 0, 0);
 		Commando("home");
 		Assert.Equal(Levels.Thuis, Motor.Zoek("Speler").transform.position);

@@ -72,6 +72,19 @@ public class WereldTests : Spelen
 	}
 
 	[Fact]
+	public void ShiftKlikStapeltNietBovenHetMaximum()
+	{
+		Commando("geef 21 50");
+		Voer("wijs Kast", "rklik", "houd left shift", KastVak(24), "los left shift", "klik Sluiten");
+		Commando("geef 21 90");
+		Voer("wijs Kast", "rklik", "houd left shift", KastVak(0));
+		Assert.Equal(new[] { 90, 50 }, Rugzak.aantalGeneralInventoryList.Take(2));
+		Voer(KastVak(24), KastVak(25));
+		Assert.Equal(new[] { 21, 21 }, Kast.kastList.Take(2));
+		Assert.Equal(new[] { 90, 50 }, Kast.aantalKastList.Take(2));
+	}
+
+	[Fact]
 	public void ShiftKlikNaarEenVolleKastVerplaatstNiets()
 	{
 		for (int i = 0; i < 24; i++) Commando("geef 12");
@@ -79,7 +92,8 @@ public class WereldTests : Spelen
 		for (int i = 0; i < 24; i++) Voer(KastVak(24 + i));
 		Voer("los left shift", "klik Sluiten");
 		Commando("geef 6");
-		Voer("rklik", "houd left shift", KastVak(24));
+		Voer("wijs Kast", "rklik", "houd left shift", KastVak(24));
+		Assert.True(Kast.actief);
 		Assert.Equal(6, Rugzak.generalInventoryList[0]);
 		Assert.DoesNotContain(6, Kast.kastList);
 	}
@@ -116,6 +130,29 @@ public class WereldTests : Spelen
 		Assert.Contains(GUI.getekend, e => e.tekst.StartsWith("<size=17>Koken</size>"));
 		for (int i = 0; i < 20 && koken.product == 0; i++) Voer(Gebruik, "wacht 1");
 		Assert.Equal(30, koken.product);
+	}
+
+	[Fact]
+	public void StokkenUitHetVuurStapelenNietBovenHetMaximum()
+	{
+		Commando("geef 21 90");
+		Voer("wijs Kookvuur", "rklik", "houd left shift", OvenVak(0), "los left shift", "klik Sluiten");
+		Assert.Equal(90, Script<KokenScript>("Spel").aantalBrandstof);
+		Commando("geef 21 20");
+		Voer("wijs Kookvuur", "rklik", "houd left shift", Brandstof, "los left shift");
+		Assert.Equal(new[] { 20, 90 }, Rugzak.aantalGeneralInventoryList.Take(2));
+	}
+
+	// Een stapel in de hand gaat terug bij de uitleg; daarna legt een rechterklik niets neer
+	[Theory]
+	[InlineData("wijs Kookvuur", "rklik")]
+	[InlineData("toets q", "wacht 0")]
+	public void TeruggelegdeStapelLaatGeenAantalInDeHand(string openen, string daarna)
+	{
+		Commando("geef 21 20");
+		Voer(openen, daarna, OvenVak(0), "klik vraagteken", "klik rugzakicoon", Vak(636, 281, "rklik"));
+		Assert.Equal(new[] { 21, 0 }, Rugzak.generalInventoryList.Take(2));
+		Assert.Equal(new[] { 20, 0 }, Rugzak.aantalGeneralInventoryList.Take(2));
 	}
 
 	int Smelt(int erts, int brandstof)
@@ -207,8 +244,9 @@ public class WereldTests : Spelen
 	{
 		Voer("toets b");
 		Assert.True(Motor.Zoek("Bouwplaats").activeSelf);
-		Voer("wijs Bouwplaats", "rklik", "klik Sluiten");
+		Voer("wijs Bouwplaats", "rklik", "muis 886 288", "klik Sluiten", "klik 100 100");
 		Assert.False(Script<BouwScript>("Spel").bouwHuis);
+		Assert.True(Motor.Zoek("Bouwplaats").activeSelf);
 		Voer("rklik", "klik bouwBoerenHuis");
 		Assert.True(Motor.Zoek("Boerenhuis muren").activeSelf && Motor.Zoek("Boerenhuis schuur").activeSelf);
 		Assert.False(Motor.Zoek("Bouwplaats").activeSelf || Motor.Zoek("Houten huis muren").activeSelf);
@@ -220,19 +258,13 @@ public class TestbeeldTests : Spelen
 	[Fact]
 	public void WritePngSchrijftBeeldEnTekst()
 	{
-		string map = "C://Program Files/SwapeCraft/test/";
-		try
-		{
-			spel.Start("writePNG");
-			ImageResult beeld = ImageResult.FromMemory(File.ReadAllBytes(map + "SavedScreen.png"), ColorComponents.RedGreenBlue);
-			Assert.Equal(2, beeld.Width);
-			Assert.Equal(2, beeld.Height);
-			Assert.Equal(new byte[] { 0, 0, 255, 0, 0, 255, 255, 0, 0, 255, 0, 0 }, beeld.Data);
-			Assert.Equal("SwapeCraft schreef dit testbeeld.", File.ReadAllText(map + "test.txt"));
-		}
-		finally
-		{
-			Directory.Delete("C:", true);
-		}
+		string map = Path.Combine(appdata, "SwapeCraft", "test");
+		spel.Start("writePNG");
+		ImageResult beeld = ImageResult.FromMemory(File.ReadAllBytes(Path.Combine(map, "SavedScreen.png")), ColorComponents.RedGreenBlue);
+		Assert.Equal(2, beeld.Width);
+		Assert.Equal(2, beeld.Height);
+		Assert.Equal(new byte[] { 0, 0, 255, 0, 0, 255, 255, 0, 0, 255, 0, 0 }, beeld.Data);
+		Assert.Equal("SwapeCraft schreef dit testbeeld.", File.ReadAllText(Path.Combine(map, "test.txt")));
+		Assert.Contains("OpenURL: file://" + Application.dataPath + "/SwapeCraft SetUp.bat", uit.ToString());
 	}
 }

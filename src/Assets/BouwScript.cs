@@ -51,6 +51,7 @@ public class BouwScript : MonoBehaviour
 
 		
 		#region Huizen
+		selectBouwHuis1 = false;
 				if (GUI.tooltip.Equals ("bouwSimpelHoutenHuis")) {
 		selectBouwHuis1 = true;
 		Type = 1;

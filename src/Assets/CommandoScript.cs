@@ -24,6 +24,7 @@ public class CommandoScript : MonoBehaviour
 			if (itemScript.stackItemList[UnityScript.Lang.UnityBuiltins.parseInt(tekstinhoud[1])] == false){
 				inventoryScript.Toevoegen(UnityScript.Lang.UnityBuiltins.parseInt(tekstinhoud[1]), 0);
 			}else{
+				if (tekstinhoud.Length < 3) tekstinhoud = new string[] {tekstinhoud[0], tekstinhoud[1], "1"};
 				if (UnityScript.Lang.UnityBuiltins.parseInt(tekstinhoud[2]) > 99) tekstinhoud[2] = "99";
 				inventoryScript.Toevoegen(UnityScript.Lang.UnityBuiltins.parseInt(tekstinhoud[1]), UnityScript.Lang.UnityBuiltins.parseInt(tekstinhoud[2]));
 			}

@@ -25,7 +25,7 @@ public class EscapeMenuScript : MonoBehaviour
 				OpenOfSluit();
 			}
 			if (GUI.Button (new Rect(Screen.width/2-150,Screen.height/2+5,300,50),"Opties")){
-				menu = false;
+				OpenOfSluit();
 				opties = true;
 			}
 			if (GUI.Button (new Rect(Screen.width/2-150,Screen.height/2+65,300,50),"Afsluiten")){

@@ -754,7 +754,7 @@ public class SmeltOvenScript : MonoBehaviour
     {
         Toevoegen(tijdelijkItem, dragAantal);
         tijdelijkItem = 0;
-        tijdelijkAantal = 0;
+        dragAantal = 0;
         dragItem = itemImageList[tijdelijkItem];
     }
 

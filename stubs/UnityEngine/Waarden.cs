@@ -106,7 +106,7 @@ namespace UnityEngine
 	{
 		public static bool isEditor = false;
 		public static bool isWebPlayer = false;
-		public static string dataPath = AppContext.BaseDirectory;
+		public static string dataPath = AppContext.BaseDirectory.TrimEnd('/');	// zonder scheidingsteken aan het eind, zoals in Unity
 
 		public static void LoadLevel(int level) { Motor.teLadenLevel = level; }
 		public static void Quit() { Motor.Gestopt = true; }

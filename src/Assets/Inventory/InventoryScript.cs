@@ -871,7 +871,7 @@ public class InventoryScript : MonoBehaviour {
 			if (rugzakAlgemeen){
 				if (afkomstItem < 24){
 
-				if (generalInventoryList[afkomstItem] == 0 || !ItemScript.stackItemList[tijdelijkItem]){
+				if (generalInventoryList[afkomstItem] == 0){
 					generalInventoryList[afkomstItem] = tijdelijkItem;
 					aantalGeneralInventoryList[afkomstItem] = dragAantal;
 				} else {

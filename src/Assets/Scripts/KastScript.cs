@@ -658,7 +658,7 @@ public class KastScript : MonoBehaviour
 		if (ItemScript.stackItemList[Voorwerp])
 		{
 			int voorwerpIn = RugzakAanwezig(Voorwerp);
-			if (voorwerpIn!=-1)
+			if (voorwerpIn!=-1&&aantalInventoryList[voorwerpIn]+Aantal<=ItemScript.maxStackList[Voorwerp])
 			{
 				stack = true;
 				aantalInventoryList[voorwerpIn] = aantalInventoryList[voorwerpIn]+Aantal;
@@ -688,7 +688,7 @@ public class KastScript : MonoBehaviour
 		if (ItemScript.stackItemList[Voorwerp])
 		{
 			int voorwerpIn = KastAanwezig(Voorwerp);
-			if (voorwerpIn!=-1)
+			if (voorwerpIn!=-1&&aantalKastList[voorwerpIn]+Aantal<=ItemScript.maxStackList[Voorwerp])
 			{
 				stack = true;
 				aantalKastList[voorwerpIn] = aantalKastList[voorwerpIn]+Aantal;

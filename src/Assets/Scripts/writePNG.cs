@@ -8,14 +8,16 @@ public class writePNG : MonoBehaviour {
 	public string bestandsnaam;
 	public string tekst;
 	public Texture2D uit;
+	private string map;
 	
 	public writePNG(){
 		bestandsnaam = "test";
 	} //end constructor 
 	
 	public virtual void Start () {
-		Directory.CreateDirectory("C://Program Files/SwapeCraft/test/");
-		Directory.CreateDirectory("C://Program Files/SwapeCraft/saves/");
+		map = System.Environment.GetFolderPath (System.Environment.SpecialFolder.ApplicationData) + "/SwapeCraft/";
+		Directory.CreateDirectory(map + "test/");
+		Directory.CreateDirectory(map + "saves/");
 		uit = new Texture2D(2,2, TextureFormat.RGB24, false);
 		
 		uit.SetPixel(0,0,color1);
@@ -26,12 +28,12 @@ public class writePNG : MonoBehaviour {
 		
 		byte[] pngdata = uit.EncodeToPNG ();
 		
-		Application.OpenURL("file://"+Application.dataPath+"SwapeCraft SetUp.bat");
-		File.WriteAllBytes("C://Program Files/SwapeCraft/test/SavedScreen.png", pngdata);
+		Application.OpenURL("file://"+Application.dataPath+"/SwapeCraft SetUp.bat");
+		File.WriteAllBytes(map + "test/SavedScreen.png", pngdata);
 		writeTxt();
 	} //end  
 	
 	public virtual void writeTxt () {
-		File.WriteAllText("C://Program Files/SwapeCraft/test/"+bestandsnaam+".txt", tekst);
+		File.WriteAllText(map + "test/"+bestandsnaam+".txt", tekst);
 	} //end  
 } //end class

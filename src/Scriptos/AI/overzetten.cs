@@ -21,7 +21,8 @@ public class overzetten : MonoBehaviour
 			if (Directory.Exists ("C://Program Files/SwapeCraft/") && !Directory.Exists (appdata + "/SwapeCraft/")) {
 				Directory.CreateDirectory (appdata + "/SwapeCraft/");
 				Directory.Move ("C://Program Files/SwapeCraft/saves/", appdata + "/SwapeCraft/saves/");
-				Directory.Delete ("C://Program Files/SwapeCraft/");
+				if (Directory.GetFileSystemEntries ("C://Program Files/SwapeCraft/").Length == 0)
+					Directory.Delete ("C://Program Files/SwapeCraft/");
 				for (int i = 0; i < 6; i++) {
 					if (File.Exists (appdata + "/SwapeCraft/saves/0" + i + ".scinv")) {
 						Convert1 (appdata + "/SwapeCraft/saves/0" + i + ".scinv");

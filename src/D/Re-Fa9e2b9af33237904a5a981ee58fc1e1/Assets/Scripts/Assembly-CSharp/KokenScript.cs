@@ -837,7 +837,7 @@ public class KokenScript : MonoBehaviour
 	{
 		Toevoegen(tijdelijkItem, dragAantal);
 		tijdelijkItem = 0;
-		tijdelijkAantal = 0;
+		dragAantal = 0;
 		dragItem = itemImageList[tijdelijkItem];
 	}
 
@@ -851,7 +851,7 @@ public class KokenScript : MonoBehaviour
 		if (ItemScript.stackItemList[Voorwerp])
 		{
 			int num2 = ItemAanwezig(Voorwerp);
-			if (num2 >= 0)
+			if (num2 >= 0 && aantalInventoryList[num2] + Aantal <= ItemScript.maxStackList[Voorwerp])
 			{
 				aantalInventoryList[num2] = aantalInventoryList[num2] + Aantal;
 				num = 1;
