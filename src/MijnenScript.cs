@@ -89,8 +89,8 @@ public class MijnenScript : MonoBehaviour
 
 	public virtual void vraagSteentype(int Nummer)
 	{
-		int num = UnityEngine.Random.Range(0, 10);
-		kleurgetal = ((num >= 9) ? 2 : ((num >= 6) ? 1 : 0));
+		int kans = UnityEngine.Random.Range(0, 10);
+		kleurgetal = ((kans >= 9) ? 2 : ((kans >= 6) ? 1 : 0));
 		Stenen[Nummer].setData(kleurgetal);
 	}
 

@@ -31,30 +31,30 @@ public class SteenScript : MonoBehaviour
 	public virtual void setData(object setKleur)
 	{
 		KleurGetal = RuntimeServices.UnboxInt32(setKleur);
-		int num = default(int);
-		num = 0;
-		while (num < Extensions.get_length(GeenErtsen))
+		int i = default(int);
+		i = 0;
+		while (i < Extensions.get_length(GeenErtsen))
 		{
-			GeenErtsen[num].SetActive(KleurGetal == 0);
-			num++;
+			GeenErtsen[i].SetActive(KleurGetal == 0);
+			i++;
 		}
-		num = 0;
-		while (num < Extensions.get_length(KolenErtsen))
+		i = 0;
+		while (i < Extensions.get_length(KolenErtsen))
 		{
-			KolenErtsen[num].SetActive(KleurGetal == 1);
-			num++;
+			KolenErtsen[i].SetActive(KleurGetal == 1);
+			i++;
 		}
-		num = 0;
-		while (num < Extensions.get_length(IJzerErtsen))
+		i = 0;
+		while (i < Extensions.get_length(IJzerErtsen))
 		{
-			IJzerErtsen[num].SetActive(KleurGetal == 2);
-			num++;
+			IJzerErtsen[i].SetActive(KleurGetal == 2);
+			i++;
 		}
-		num = 0;
-		while (num < Extensions.get_length(GoudErtsen))
+		i = 0;
+		while (i < Extensions.get_length(GoudErtsen))
 		{
-			GoudErtsen[num].SetActive(KleurGetal == 3);
-			num++;
+			GoudErtsen[i].SetActive(KleurGetal == 3);
+			i++;
 		}
 	}
 
@@ -65,30 +65,30 @@ public class SteenScript : MonoBehaviour
 			return;
 		}
 		KleurGetal = getal;
-		int num = default(int);
-		num = 0;
-		while (num < Extensions.get_length(GeenErtsen))
+		int i = default(int);
+		i = 0;
+		while (i < Extensions.get_length(GeenErtsen))
 		{
-			GeenErtsen[num].SetActive(KleurGetal == 0);
-			num++;
+			GeenErtsen[i].SetActive(KleurGetal == 0);
+			i++;
 		}
-		num = 0;
-		while (num < Extensions.get_length(KolenErtsen))
+		i = 0;
+		while (i < Extensions.get_length(KolenErtsen))
 		{
-			KolenErtsen[num].SetActive(KleurGetal == 1);
-			num++;
+			KolenErtsen[i].SetActive(KleurGetal == 1);
+			i++;
 		}
-		num = 0;
-		while (num < Extensions.get_length(IJzerErtsen))
+		i = 0;
+		while (i < Extensions.get_length(IJzerErtsen))
 		{
-			IJzerErtsen[num].SetActive(KleurGetal == 2);
-			num++;
+			IJzerErtsen[i].SetActive(KleurGetal == 2);
+			i++;
 		}
-		num = 0;
-		while (num < Extensions.get_length(GoudErtsen))
+		i = 0;
+		while (i < Extensions.get_length(GoudErtsen))
 		{
-			GoudErtsen[num].SetActive(KleurGetal == 3);
-			num++;
+			GoudErtsen[i].SetActive(KleurGetal == 3);
+			i++;
 		}
 	}
 
@@ -96,10 +96,10 @@ public class SteenScript : MonoBehaviour
 	{
 		if (!RuntimeServices.ToBool(MiningScript.menuOpen))
 		{
-			Vector3 val = default(Vector3);
-			val.x = ((Component)this).transform.position.x - Speler.transform.position.x;
-			val.z = ((Component)this).transform.position.z - Speler.transform.position.z;
-			afstandspeler = Mathf.Sqrt(Mathf.Pow(val.x, 2f) + Mathf.Pow(val.z, 2f));
+			Vector3 afstand = default(Vector3);
+			afstand.x = ((Component)this).transform.position.x - Speler.transform.position.x;
+			afstand.z = ((Component)this).transform.position.z - Speler.transform.position.z;
+			afstandspeler = Mathf.Sqrt(Mathf.Pow(afstand.x, 2f) + Mathf.Pow(afstand.z, 2f));
 			if (MiningScript.getHouweelLevel() > 0 && afstandspeler < 12f && MiningScript.PlaatsVrij())
 			{
 				if (KleurGetal == 0 && steenKleur.Equals("grijs"))

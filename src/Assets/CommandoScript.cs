@@ -13,11 +13,11 @@ public class CommandoScript : MonoBehaviour
 	public virtual void uitvoeren (string commando){
 		tekstinhoud = commando.Split(" "[0]);
 		if (commando.StartsWith("zeg ")){
-			string výstuif = tekstinhoud[1];
+			string zin = tekstinhoud[1];
 			for (int i = 2; i < tekstinhoud.Length; i++) {
-				výstuif = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(výstuif, " "), tekstinhoud[i]);
+				zin = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(zin, " "), tekstinhoud[i]);
 			}
-			chatMenuScript.voegToe(výstuif);
+			chatMenuScript.voegToe(zin);
 		}
 		
 		if (commando.StartsWith("geef ")){

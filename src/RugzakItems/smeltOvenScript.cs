@@ -379,10 +379,10 @@ public class SmeltOvenScript : MonoBehaviour
         }
     }
 
-    public void rugzakKnop(int knopnummer, int egetal)
+    public void rugzakKnop(int knopnummer, int muisknop)
     {
         // Klik Linkermuisknop
-        if (egetal == 0)
+        if (muisknop == 0)
         {
             if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift))
             {
@@ -422,13 +422,13 @@ public class SmeltOvenScript : MonoBehaviour
             }
             else
             {
-                bool swap = false;
+                bool stack = false;
                 //Version Stacking
                 if (ItemScript.stackItemList[inventoryList[knopnummer]])
                 {
                     if (inventoryList[knopnummer] == tijdelijkItem)
                     {
-                        swap = true;
+                        stack = true;
                         int maxstackpossible = ItemScript.maxStackList[inventoryList[knopnummer]] - aantalInventoryList[knopnummer];
                         if (dragAantal < maxstackpossible)
                         {
@@ -448,7 +448,7 @@ public class SmeltOvenScript : MonoBehaviour
                         }
                     }
                 }
-                if (!swap)
+                if (!stack)
                 {
                     tijdelijkGetal = tijdelijkItem;
                     tijdelijkItem = inventoryList[knopnummer];
@@ -461,7 +461,7 @@ public class SmeltOvenScript : MonoBehaviour
                 }
             }
         }
-        else if (egetal == 1) //Version Stacking
+        else if (muisknop == 1) //Version Stacking
         {
             if (inventoryList[knopnummer] == 0 && dragAantal > 0)
             {
@@ -481,7 +481,7 @@ public class SmeltOvenScript : MonoBehaviour
         }
     }
 
-    public void brandstofKnop(int egetal)
+    public void brandstofKnop(int muisknop)
     {
         if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift))
         {
@@ -495,7 +495,7 @@ public class SmeltOvenScript : MonoBehaviour
         else
         {
             // Klik Linkermuisknop
-            if (egetal == 0)
+            if (muisknop == 0)
             {
                 if (tijdelijkItem == 0 || tijdelijkItem == 6 || tijdelijkItem == 20)
                 {
@@ -535,7 +535,7 @@ public class SmeltOvenScript : MonoBehaviour
                     }
                 }
             }
-            else if (egetal == 1)    //Druk op rechtermuisknop
+            else if (muisknop == 1)    //Druk op rechtermuisknop
             {
                 if (tijdelijkItem == 6 || tijdelijkItem == 20)
                 {

@@ -362,18 +362,18 @@ public class InventoryScript : MonoBehaviour {
 				if (dragAantal > 0) GUI.Label(new Rect(Input.mousePosition.x + 22, Screen.height - Input.mousePosition.y + 33, 20, 15), dragAantal + "", "stacklabel");
 
 			}
-			string test = "<size=17>Rugzak</size>";
-			test += "\nDit is je rugzak, hier worden al je spullen opgeslagen.";
-			test += "\nDoor met de linkermuisknop op een voorwerp te klikken kun je het oppakken.";
-			test += "\nKlik vervolgens op een ander plaats om het voorwerp daar te plaatsen.";
-			test += "\nMet de rechter muisknop kun je het voorwerp gebruiken.";
-			test += "\nJe kunt ook je gereedschappen verplaatsen als je je rugzak open hebt.";
-			test += "\nKlik gewoon op een gereedschap onderin je scherm om het te verplaatsen.";
-			test += "\nBovenlangs je rugzak zie je drie tabs. Je rugzak en twee onbekende.";
-			test += "\nDe twee onbekende zullen in de toekomst een functie krijgen.";
+			string uitleg = "<size=17>Rugzak</size>";
+			uitleg += "\nDit is je rugzak, hier worden al je spullen opgeslagen.";
+			uitleg += "\nDoor met de linkermuisknop op een voorwerp te klikken kun je het oppakken.";
+			uitleg += "\nKlik vervolgens op een ander plaats om het voorwerp daar te plaatsen.";
+			uitleg += "\nMet de rechter muisknop kun je het voorwerp gebruiken.";
+			uitleg += "\nJe kunt ook je gereedschappen verplaatsen als je je rugzak open hebt.";
+			uitleg += "\nKlik gewoon op een gereedschap onderin je scherm om het te verplaatsen.";
+			uitleg += "\nBovenlangs je rugzak zie je drie tabs. Je rugzak en twee onbekende.";
+			uitleg += "\nDe twee onbekende zullen in de toekomst een functie krijgen.";
 
 			if(rugzakUitleg){
-				GUI.Box (new Rect(Screen.width/2 - 310, Screen.height/2 - 100, 610, 190), test, inventoryVakkenGUI.customStyles[1]);
+				GUI.Box (new Rect(Screen.width/2 - 310, Screen.height/2 - 100, 610, 190), uitleg, inventoryVakkenGUI.customStyles[1]);
 				if(GUI.Button(new Rect(Screen.width/2 - 60, Screen.height/2 + 108, 120, 40), "Terug", tabKnopStyle)){
 					rugzak = true;
 					rugzakUitleg = false;
@@ -383,8 +383,8 @@ public class InventoryScript : MonoBehaviour {
 		}
 	}
 
-	public virtual void ActieveerRugzakKnop(int knopnummer, int egetal){
-		if (egetal == 0){
+	public virtual void ActieveerRugzakKnop(int knopnummer, int muisknop){
+		if (muisknop == 0){
 			bool isGestackt = false;
 			if (ItemScript.stackItemList[tijdelijkItem] && displayInventoryList[knopnummer] == tijdelijkItem){
 				isGestackt = true;
@@ -457,7 +457,7 @@ public class InventoryScript : MonoBehaviour {
 				dragItem = itemImageList[tijdelijkItem];
 				afkomstItem = knopnummer;
 			}
-		} else if (egetal == 1){
+		} else if (muisknop == 1){
 			if (rugzakAlgemeen){
 				if (!gebruikScript.Gebruik(generalInventoryList[knopnummer], knopnummer, aantalGeneralInventoryList[knopnummer], tijdelijkItem, tijdelijkAantal)){
 					if (generalInventoryList[knopnummer] == 0 && dragAantal > 0){
@@ -677,60 +677,60 @@ public class InventoryScript : MonoBehaviour {
 	}
 
 	public virtual bool PlaatsVrij(){
-		int gevuld = 0;
+		int plaatsenOver = 0;
 		for (int i = 0; i <= 23; i++){
-			if (generalInventoryList[i] == 0) gevuld++;
+			if (generalInventoryList[i] == 0) plaatsenOver++;
 		}
-		return !(gevuld == 0);
+		return !(plaatsenOver == 0);
 	}
 
 	public virtual bool MagiePlaatsVrij(){
-		int gevuld = 0;
+		int plaatsenOver = 0;
 		for (int i = 0; i <= 23; i++){
-			if (magicInventoryList[i] == 0) gevuld++;
+			if (magicInventoryList[i] == 0) plaatsenOver++;
 		}
-		return !(gevuld == 0);
+		return !(plaatsenOver == 0);
 	}
 
 	public virtual bool KruidenPlaatsVrij(){
-		int gevuld = 0;
+		int plaatsenOver = 0;
 		for (int i = 0; i <= 23; i++){
-			if (herbInventoryList[i] == 0) gevuld++;
+			if (herbInventoryList[i] == 0) plaatsenOver++;
 		}
-		return !(gevuld == 0);
+		return !(plaatsenOver == 0);
 	}
 
 	public virtual int AlgemeenItemAanwezig(int Voorwerp){
-		int Missing = -1;
+		int locatieInInventory = -1;
 		for (int i = 0; i <= 23; i++){
 			if (generalInventoryList[i] == Voorwerp){
-				Missing = i;
+				locatieInInventory = i;
 				i = 23;
 			}
 		}
-		return Missing;
+		return locatieInInventory;
 	}
 
 	public virtual int MagieItemAanwezig(int Voorwerp){
-		int Missing = -1;
+		int locatieInInventory = -1;
 		for (int i = 0; i <= 23; i++){
 			if (magicInventoryList[i] == Voorwerp){
-				Missing = i;
+				locatieInInventory = i;
 				i = 23;
 			}
 		}
-		return Missing;
+		return locatieInInventory;
 	}
 
 	public virtual int KruidenItemAanwezig(int Voorwerp){
-		int Missing = -1;
+		int locatieInInventory = -1;
 		for (int i = 0; i <= 23; i++){
 			if (herbInventoryList[i] == Voorwerp){
-				Missing = i;
+				locatieInInventory = i;
 				i = 23;
 			}
 		}
-		return Missing;
+		return locatieInInventory;
 	}
 
 	public virtual int AantalAlgemeenItemAanwezig(int Voorwerp){

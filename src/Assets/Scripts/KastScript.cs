@@ -451,9 +451,9 @@ public class KastScript : MonoBehaviour
 			}
 		}
 	}
-	public virtual void  KastInvKnop( int knopnummer,  int egetal)
+	public virtual void  KastInvKnop( int knopnummer,  int muisknop)
 	{
-		if (egetal==0)
+		if (muisknop==0)
 		{
 			if (Input.GetKey(KeyCode.RightShift)||Input.GetKey(KeyCode.LeftShift))
 			{
@@ -503,7 +503,7 @@ public class KastScript : MonoBehaviour
 		}
 		else
 		{
-			if (egetal==1)
+			if (muisknop==1)
 			{
 				if (kastList[knopnummer]==0&&dragAantal>0)
 				{
@@ -532,9 +532,9 @@ public class KastScript : MonoBehaviour
 			}
 		}
 	}
-	public virtual void  RugzakInvKnop( int knopnummer,  int egetal)
+	public virtual void  RugzakInvKnop( int knopnummer,  int muisknop)
 	{
-		if (egetal==0)
+		if (muisknop==0)
 		{
 			if (Input.GetKey(KeyCode.RightShift)||Input.GetKey(KeyCode.LeftShift))
 			{
@@ -584,7 +584,7 @@ public class KastScript : MonoBehaviour
 		}
 		else
 		{
-			if (egetal==1)
+			if (muisknop==1)
 			{
 				if (inventoryList[knopnummer]==0&&dragAantal>0)
 				{

@@ -139,7 +139,7 @@ public class KokenScript : MonoBehaviour
 					GUI.DrawTexture(new Rect(Screen.width / 2 - balkjehoog, Screen.height / 2 - 104, 4f, 21f), scheidingsbalkje, ScaleMode.StretchToFill);
 				}
 				GUI.Label(new Rect(Screen.width / 2 - 282, Screen.height / 2 - 145, achtergrond.width, achtergrond.height), achtergrond);
-				Event current = Event.current;
+				Event e = Event.current;
 				if (GUI.Button(new Rect(Screen.width / 2 - 58, Screen.height / 2 - 133, 104f, 50f), rugzakicoon))
 				{
 					helpweergeven = false;
@@ -170,7 +170,7 @@ public class KokenScript : MonoBehaviour
 				{
 					if (GUI.Button(new Rect(Screen.width / 2 - 58, Screen.height / 2 - 79, 50f, 50f), itemImageList[inventoryList[0]]))
 					{
-						rugzakKnop(0, current.button);
+						rugzakKnop(0, e.button);
 					}
 					if (aantalInventoryList[0] > 0)
 					{
@@ -178,7 +178,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 - 4, Screen.height / 2 - 79, 50f, 50f), itemImageList[inventoryList[1]]))
 					{
-						rugzakKnop(1, current.button);
+						rugzakKnop(1, e.button);
 					}
 					if (aantalInventoryList[1] > 0)
 					{
@@ -186,7 +186,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 50, Screen.height / 2 - 79, 50f, 50f), itemImageList[inventoryList[2]]))
 					{
-						rugzakKnop(2, current.button);
+						rugzakKnop(2, e.button);
 					}
 					if (aantalInventoryList[2] > 0)
 					{
@@ -194,7 +194,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 104, Screen.height / 2 - 79, 50f, 50f), itemImageList[inventoryList[3]]))
 					{
-						rugzakKnop(3, current.button);
+						rugzakKnop(3, e.button);
 					}
 					if (aantalInventoryList[3] > 0)
 					{
@@ -202,7 +202,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 158, Screen.height / 2 - 79, 50f, 50f), itemImageList[inventoryList[4]]))
 					{
-						rugzakKnop(4, current.button);
+						rugzakKnop(4, e.button);
 					}
 					if (aantalInventoryList[4] > 0)
 					{
@@ -210,7 +210,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 212, Screen.height / 2 - 79, 50f, 50f), itemImageList[inventoryList[5]]))
 					{
-						rugzakKnop(5, current.button);
+						rugzakKnop(5, e.button);
 					}
 					if (aantalInventoryList[5] > 0)
 					{
@@ -218,7 +218,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 - 58, Screen.height / 2 - 25, 50f, 50f), itemImageList[inventoryList[6]]))
 					{
-						rugzakKnop(6, current.button);
+						rugzakKnop(6, e.button);
 					}
 					if (aantalInventoryList[6] > 0)
 					{
@@ -226,7 +226,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 - 4, Screen.height / 2 - 25, 50f, 50f), itemImageList[inventoryList[7]]))
 					{
-						rugzakKnop(7, current.button);
+						rugzakKnop(7, e.button);
 					}
 					if (aantalInventoryList[7] > 0)
 					{
@@ -234,7 +234,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 50, Screen.height / 2 - 25, 50f, 50f), itemImageList[inventoryList[8]]))
 					{
-						rugzakKnop(8, current.button);
+						rugzakKnop(8, e.button);
 					}
 					if (aantalInventoryList[8] > 0)
 					{
@@ -242,7 +242,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 104, Screen.height / 2 - 25, 50f, 50f), itemImageList[inventoryList[9]]))
 					{
-						rugzakKnop(9, current.button);
+						rugzakKnop(9, e.button);
 					}
 					if (aantalInventoryList[9] > 0)
 					{
@@ -250,7 +250,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 158, Screen.height / 2 - 25, 50f, 50f), itemImageList[inventoryList[10]]))
 					{
-						rugzakKnop(10, current.button);
+						rugzakKnop(10, e.button);
 					}
 					if (aantalInventoryList[10] > 0)
 					{
@@ -258,7 +258,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 212, Screen.height / 2 - 25, 50f, 50f), itemImageList[inventoryList[11]]))
 					{
-						rugzakKnop(11, current.button);
+						rugzakKnop(11, e.button);
 					}
 					if (aantalInventoryList[11] > 0)
 					{
@@ -266,7 +266,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 - 58, Screen.height / 2 + 29, 50f, 50f), itemImageList[inventoryList[12]]))
 					{
-						rugzakKnop(12, current.button);
+						rugzakKnop(12, e.button);
 					}
 					if (aantalInventoryList[12] > 0)
 					{
@@ -274,7 +274,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 - 4, Screen.height / 2 + 29, 50f, 50f), itemImageList[inventoryList[13]]))
 					{
-						rugzakKnop(13, current.button);
+						rugzakKnop(13, e.button);
 					}
 					if (aantalInventoryList[13] > 0)
 					{
@@ -282,7 +282,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 50, Screen.height / 2 + 29, 50f, 50f), itemImageList[inventoryList[14]]))
 					{
-						rugzakKnop(14, current.button);
+						rugzakKnop(14, e.button);
 					}
 					if (aantalInventoryList[14] > 0)
 					{
@@ -290,7 +290,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 104, Screen.height / 2 + 29, 50f, 50f), itemImageList[inventoryList[15]]))
 					{
-						rugzakKnop(15, current.button);
+						rugzakKnop(15, e.button);
 					}
 					if (aantalInventoryList[15] != 0)
 					{
@@ -298,7 +298,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 158, Screen.height / 2 + 29, 50f, 50f), itemImageList[inventoryList[16]]))
 					{
-						rugzakKnop(16, current.button);
+						rugzakKnop(16, e.button);
 					}
 					if (aantalInventoryList[16] > 0)
 					{
@@ -306,7 +306,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 212, Screen.height / 2 + 29, 50f, 50f), itemImageList[inventoryList[17]]))
 					{
-						rugzakKnop(17, current.button);
+						rugzakKnop(17, e.button);
 					}
 					if (aantalInventoryList[17] > 0)
 					{
@@ -314,7 +314,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 - 58, Screen.height / 2 + 83, 50f, 50f), itemImageList[inventoryList[18]]))
 					{
-						rugzakKnop(18, current.button);
+						rugzakKnop(18, e.button);
 					}
 					if (aantalInventoryList[18] > 0)
 					{
@@ -322,7 +322,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 - 4, Screen.height / 2 + 83, 50f, 50f), itemImageList[inventoryList[19]]))
 					{
-						rugzakKnop(19, current.button);
+						rugzakKnop(19, e.button);
 					}
 					if (aantalInventoryList[19] > 0)
 					{
@@ -330,7 +330,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 50, Screen.height / 2 + 83, 50f, 50f), itemImageList[inventoryList[20]]))
 					{
-						rugzakKnop(20, current.button);
+						rugzakKnop(20, e.button);
 					}
 					if (aantalInventoryList[20] > 0)
 					{
@@ -338,7 +338,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 104, Screen.height / 2 + 83, 50f, 50f), itemImageList[inventoryList[21]]))
 					{
-						rugzakKnop(21, current.button);
+						rugzakKnop(21, e.button);
 					}
 					if (aantalInventoryList[21] != 0)
 					{
@@ -346,7 +346,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 158, Screen.height / 2 + 83, 50f, 50f), itemImageList[inventoryList[22]]))
 					{
-						rugzakKnop(22, current.button);
+						rugzakKnop(22, e.button);
 					}
 					if (aantalInventoryList[22] > 0)
 					{
@@ -354,7 +354,7 @@ public class KokenScript : MonoBehaviour
 					}
 					if (GUI.Button(new Rect(Screen.width / 2 + 212, Screen.height / 2 + 83, 50f, 50f), itemImageList[inventoryList[23]]))
 					{
-						rugzakKnop(23, current.button);
+						rugzakKnop(23, e.button);
 					}
 					if (aantalInventoryList[23] > 0)
 					{
@@ -363,22 +363,22 @@ public class KokenScript : MonoBehaviour
 				}
 				else if ((helpweergeven) && (!bevestigingsvraag))
 				{
-					string str = "<size=17>Koken</size>\nVerzameld voedsel kun je hier koken.\n";
-					str = RuntimeServices.op_Addition(str, "Je hebt ook stokken nodig. Gebruik\n");
-					str = RuntimeServices.op_Addition(str, "hiervoor je bijl (RMK) op gehakt hout.\n");
-					str = RuntimeServices.op_Addition(str, "Plaats je voedsel en stokken op hun plaats.\n");
-					str = RuntimeServices.op_Addition(str, "Klik nu op \"gebruik\" om te beginnen.\n");
-					str = RuntimeServices.op_Addition(str, "Je kunt niet stoppen tijdens het koken.\n");
-					str = RuntimeServices.op_Addition(str, "Houd het vuur warm genoeg met stokken.\n");
-					str = RuntimeServices.op_Addition(str, "Als je het vuur te warm laat worden zal\n");
-					str = RuntimeServices.op_Addition(str, "je voedsel verbranden.");
-					GUI.Box(new Rect(Screen.width / 2 - 58, Screen.height / 2 - 79, 320f, 212f), str, "lichte box");
+					string help = "<size=17>Koken</size>\nVerzameld voedsel kun je hier koken.\n";
+					help = RuntimeServices.op_Addition(help, "Je hebt ook stokken nodig. Gebruik\n");
+					help = RuntimeServices.op_Addition(help, "hiervoor je bijl (RMK) op gehakt hout.\n");
+					help = RuntimeServices.op_Addition(help, "Plaats je voedsel en stokken op hun plaats.\n");
+					help = RuntimeServices.op_Addition(help, "Klik nu op \"gebruik\" om te beginnen.\n");
+					help = RuntimeServices.op_Addition(help, "Je kunt niet stoppen tijdens het koken.\n");
+					help = RuntimeServices.op_Addition(help, "Houd het vuur warm genoeg met stokken.\n");
+					help = RuntimeServices.op_Addition(help, "Als je het vuur te warm laat worden zal\n");
+					help = RuntimeServices.op_Addition(help, "je voedsel verbranden.");
+					GUI.Box(new Rect(Screen.width / 2 - 58, Screen.height / 2 - 79, 320f, 212f), help, "lichte box");
 				}
 				else if (bevestigingsvraag)
 				{
-					string str2 = "\nHet voedsel dat je op dit moment\n";
-					str2 = RuntimeServices.op_Addition(str2, "aan het koken bent, zal verloren gaan.\nWeet je zeker dat je dit menu wilt sluiten?");
-					GUI.Box(new Rect(Screen.width / 2 - 58, Screen.height / 2 - 79, 320f, 212f), str2, "lichte box");
+					string bevestiging = "\nHet voedsel dat je op dit moment\n";
+					bevestiging = RuntimeServices.op_Addition(bevestiging, "aan het koken bent, zal verloren gaan.\nWeet je zeker dat je dit menu wilt sluiten?");
+					GUI.Box(new Rect(Screen.width / 2 - 58, Screen.height / 2 - 79, 320f, 212f), bevestiging, "lichte box");
 					if (GUI.Button(new Rect(Screen.width / 2 + 27, Screen.height / 2 + 35, 150f, 50f), "Toch Sluiten"))
 					{
 						actief = false;
@@ -418,7 +418,7 @@ public class KokenScript : MonoBehaviour
 				}
 				if (GUI.Button(new Rect(Screen.width / 2 - 243, Screen.height / 2 + 83, 50f, 50f), itemImageList[21]))
 				{
-					brandstofKnop(current.button);
+					brandstofKnop(e.button);
 				}
 				GUI.Label(new Rect(Screen.width / 2 - 243 + 32, Screen.height / 2 + 83 + 33, 13f, 15f), RuntimeServices.op_Addition(aantalBrandstof, string.Empty), "stacklabel");
 				if (koken)
@@ -450,31 +450,31 @@ public class KokenScript : MonoBehaviour
 		}
 	}
 
-	public virtual void rugzakKnop(int knopnummer, int egetal)
+	public virtual void rugzakKnop(int knopnummer, int muisknop)
 	{
-		if (egetal == 0)
+		if (muisknop == 0)
 		{
-			bool flag = false;
-			int num = default(int);
+			bool stack = false;
+			int ruimteStack = default(int);
 			if ((Input.GetKey(KeyCode.LeftShift)) || (Input.GetKey(KeyCode.RightShift)))
 			{
-				if ((egetal == 0) && (inventoryList[knopnummer] == 21))
+				if ((muisknop == 0) && (inventoryList[knopnummer] == 21))
 				{
 					if (ItemScript.stackItemList[inventoryList[knopnummer]])
 					{
 						if (brandstofType == inventoryList[knopnummer])
 						{
-							flag = true;
-							num = ItemScript.maxStackList[brandstofType] - aantalBrandstof;
-							if (aantalInventoryList[knopnummer] < num)
+							stack = true;
+							ruimteStack = ItemScript.maxStackList[brandstofType] - aantalBrandstof;
+							if (aantalInventoryList[knopnummer] < ruimteStack)
 							{
 								aantalBrandstof += aantalInventoryList[knopnummer];
 								aantalInventoryList[knopnummer] = 0;
 							}
 							else
 							{
-								aantalBrandstof += num;
-								aantalInventoryList[knopnummer] = aantalInventoryList[knopnummer] - num;
+								aantalBrandstof += ruimteStack;
+								aantalInventoryList[knopnummer] = aantalInventoryList[knopnummer] - ruimteStack;
 							}
 							if (aantalInventoryList[knopnummer] == 0)
 							{
@@ -482,7 +482,7 @@ public class KokenScript : MonoBehaviour
 							}
 						}
 					}
-					if (!flag)
+					if (!stack)
 					{
 						tijdelijkGetal = brandstofType;
 						brandstofType = inventoryList[knopnummer];
@@ -499,17 +499,17 @@ public class KokenScript : MonoBehaviour
 				{
 					if (inventoryList[knopnummer] == tijdelijkItem)
 					{
-						flag = true;
-						num = ItemScript.maxStackList[inventoryList[knopnummer]] - aantalInventoryList[knopnummer];
-						if (dragAantal < num)
+						stack = true;
+						ruimteStack = ItemScript.maxStackList[inventoryList[knopnummer]] - aantalInventoryList[knopnummer];
+						if (dragAantal < ruimteStack)
 						{
 							aantalInventoryList[knopnummer] = aantalInventoryList[knopnummer] + dragAantal;
 							dragAantal = 0;
 						}
 						else
 						{
-							aantalInventoryList[knopnummer] = aantalInventoryList[knopnummer] + num;
-							dragAantal -= num;
+							aantalInventoryList[knopnummer] = aantalInventoryList[knopnummer] + ruimteStack;
+							dragAantal -= ruimteStack;
 						}
 						if (dragAantal == 0)
 						{
@@ -518,7 +518,7 @@ public class KokenScript : MonoBehaviour
 						}
 					}
 				}
-				if (!flag)
+				if (!stack)
 				{
 					tijdelijkGetal = tijdelijkItem;
 					tijdelijkItem = inventoryList[knopnummer];
@@ -530,7 +530,7 @@ public class KokenScript : MonoBehaviour
 				}
 			}
 		}
-		else if (egetal == 1)
+		else if (muisknop == 1)
 		{
 			if ((inventoryList[knopnummer] == 0) && (dragAantal > 0))
 			{
@@ -556,7 +556,7 @@ public class KokenScript : MonoBehaviour
 		}
 	}
 
-	public virtual void brandstofKnop(int egetal)
+	public virtual void brandstofKnop(int muisknop)
 	{
 		if ((Input.GetKey(KeyCode.LeftShift)) || (Input.GetKey(KeyCode.RightShift)))
 		{
@@ -569,27 +569,27 @@ public class KokenScript : MonoBehaviour
 		}
 		else
 		{
-			if (egetal == 0)
+			if (muisknop == 0)
 			{
 				if ((tijdelijkItem == 21) || (tijdelijkItem == 0))
 				{
-					int num = default(int);
-					bool flag = false;
+					int ruimteStack = default(int);
+					bool stack = false;
 					if (ItemScript.stackItemList[brandstofType])
 					{
 						if (brandstofType == tijdelijkItem)
 						{
-							flag = true;
-							num = ItemScript.maxStackList[brandstofType] - aantalBrandstof;
-							if (dragAantal < num)
+							stack = true;
+							ruimteStack = ItemScript.maxStackList[brandstofType] - aantalBrandstof;
+							if (dragAantal < ruimteStack)
 							{
 								aantalBrandstof += dragAantal;
 								dragAantal = 0;
 							}
 							else
 							{
-								aantalBrandstof += num;
-								dragAantal -= num;
+								aantalBrandstof += ruimteStack;
+								dragAantal -= ruimteStack;
 							}
 							if (dragAantal == 0)
 							{
@@ -598,7 +598,7 @@ public class KokenScript : MonoBehaviour
 							}
 						}
 					}
-					if (!flag)
+					if (!stack)
 					{
 						tijdelijkGetal = tijdelijkItem;
 						tijdelijkItem = brandstofType;
@@ -610,7 +610,7 @@ public class KokenScript : MonoBehaviour
 					}
 				}
 			}
-			else if ((egetal == 1) && (tijdelijkItem == 21))
+			else if ((muisknop == 1) && (tijdelijkItem == 21))
 			{
 				if ((brandstofType == 0) && (dragAantal > 0))
 				{
@@ -641,18 +641,18 @@ public class KokenScript : MonoBehaviour
 	{
 		if (!koken)
 		{
-			bool flag = false;
-			int num = 0;
-			while (num < kookitems.Length)
+			bool aanwezig = false;
+			int i = 0;
+			while (i < kookitems.Length)
 			{
-				if (tijdelijkItem == kookitems[num])
+				if (tijdelijkItem == kookitems[i])
 				{
-					flag = true;
-					num = kookitems.Length;
+					aanwezig = true;
+					i = kookitems.Length;
 				}
-				num++;
+				i++;
 			}
-			if (flag)
+			if (aanwezig)
 			{
 				tijdelijkGetal = tijdelijkItem;
 				tijdelijkItem = grondstof;
@@ -702,13 +702,13 @@ public class KokenScript : MonoBehaviour
 	{
 		if (brandstofType != 0)
 		{
-			bool flag = false;
+			bool verbruik = false;
 			if ((!koken) && (grondstof != 0) && (product == 0))
 			{
 				StartKoken();
 				if (temperatuur == 0f)
 				{
-					flag = true;
+					verbruik = true;
 					temperatuur += 50f;
 				}
 			}
@@ -719,9 +719,9 @@ public class KokenScript : MonoBehaviour
 				{
 					temperatuur = 150f;
 				}
-				flag = true;
+				verbruik = true;
 			}
-			if (flag)
+			if (verbruik)
 			{
 				aantalBrandstof--;
 				if (aantalBrandstof == 0)
@@ -804,10 +804,10 @@ public class KokenScript : MonoBehaviour
 		}
 		if (koken)
 		{
-			int num3 = grondstof;
+			int behoud = grondstof;
 			InventoryScript.SetGeneralInventory(inventoryList, aantalInventoryList);
 			saveInv.opslaan();
-			grondstof = num3;
+			grondstof = behoud;
 		}
 		else
 		{
@@ -850,10 +850,10 @@ public class KokenScript : MonoBehaviour
 		int num = default(int);
 		if (ItemScript.stackItemList[Voorwerp])
 		{
-			int num2 = ItemAanwezig(Voorwerp);
-			if (num2 >= 0 && aantalInventoryList[num2] + Aantal <= ItemScript.maxStackList[Voorwerp])
+			int stackPosition = ItemAanwezig(Voorwerp);
+			if (stackPosition >= 0 && aantalInventoryList[stackPosition] + Aantal <= ItemScript.maxStackList[Voorwerp])
 			{
-				aantalInventoryList[num2] = aantalInventoryList[num2] + Aantal;
+				aantalInventoryList[stackPosition] = aantalInventoryList[stackPosition] + Aantal;
 				num = 1;
 			}
 		}
@@ -861,34 +861,34 @@ public class KokenScript : MonoBehaviour
 		{
 			return;
 		}
-		int num3 = -1;
+		int vrijeplek = -1;
 		for (int i = 0; i <= 23; i++)
 		{
 			if (inventoryList[i] == 0)
 			{
-				num3 = i;
+				vrijeplek = i;
 				i = 23;
 			}
 		}
-		if (num3 != -1)
+		if (vrijeplek != -1)
 		{
-			inventoryList[num3] = Voorwerp;
-			aantalInventoryList[num3] = Aantal;
+			inventoryList[vrijeplek] = Voorwerp;
+			aantalInventoryList[vrijeplek] = Aantal;
 		}
 	}
 
 	public virtual int ItemAanwezig(int Voorwerp)
 	{
-		int result = -1;
+		int stackPosition = -1;
 		for (int i = 0; i <= 23; i++)
 		{
 			if (inventoryList[i] == Voorwerp)
 			{
-				result = i;
+				stackPosition = i;
 				i = 23;
 			}
 		}
-		return result;
+		return stackPosition;
 	}
 
 	public virtual void Main()

@@ -10,7 +10,7 @@ public class overzetten : MonoBehaviour
 {
 	private string appdata;
 	private string tekst;
-	private string[] temp;
+	private string[] delen;
 
 	void Start()
 	{
@@ -32,8 +32,8 @@ public class overzetten : MonoBehaviour
 			for (int i = 0; i < 6; i++) {
 				if (File.Exists (appdata + "/SwapeCraft/saves/0" + i + ".scinv")) {
 					tekst = File.ReadAllText (appdata + "/SwapeCraft/saves/0" + i + ".scinv");
-					temp = tekst.Split (","[0]);
-					if (int.Parse (temp [0]) < 2) {
+					delen = tekst.Split (","[0]);
+					if (int.Parse (delen [0]) < 2) {
 						Convert2 (appdata + "/SwapeCraft/saves/0" + i + ".scinv");
 					}
 					if (File.Exists (appdata + "/SwapeCraft/saves/A0" + i + ".scdat"))
@@ -43,18 +43,18 @@ public class overzetten : MonoBehaviour
 			for (int i = 0; i < 6; i++) {
 				if (File.Exists (appdata + "/SwapeCraft/saves/0" + i + ".scinv")) {
 					tekst = File.ReadAllText (appdata + "/SwapeCraft/saves/0" + i + ".scinv");
-					temp = tekst.Split (","[0]);
-					if (int.Parse (temp [0]) < 3) {
-						Convert3 (appdata + "/SwapeCraft/saves/0" + i + ".scinv", temp);
+					delen = tekst.Split (","[0]);
+					if (int.Parse (delen [0]) < 3) {
+						Convert3 (appdata + "/SwapeCraft/saves/0" + i + ".scinv", delen);
 					}
 				}
 			}
 			for (int i = 0; i < 6; i++) {
 				if (File.Exists (appdata + "/SwapeCraft/saves/0" + i + ".scinv")) {
 					tekst = File.ReadAllText (appdata + "/SwapeCraft/saves/0" + i + ".scinv");
-					temp = tekst.Split (","[0]);
-					if (int.Parse (temp [0]) < 4) {
-						Convert4 (appdata + "/SwapeCraft/saves/0" + i + ".scinv", temp);
+					delen = tekst.Split (","[0]);
+					if (int.Parse (delen [0]) < 4) {
+						Convert4 (appdata + "/SwapeCraft/saves/0" + i + ".scinv", delen);
 					}
 				}
 			}
@@ -69,266 +69,266 @@ public class overzetten : MonoBehaviour
 
 	void Convert1(string Locatie)
 	{
-		string test = File.ReadAllText (Locatie);
-		string[] test2 = test.Split (","[0]);
-		int[] temp = new int[88];
+		string inhoud = File.ReadAllText (Locatie);
+		string[] delen = inhoud.Split (","[0]);
+		int[] items = new int[88];
 
-		for(int i=0;i<test2.Length;i++)
-			if (int.Parse (test2 [i]) == 2)
-				temp [i] = 6;
-			else if (int.Parse (test2 [i]) == 1)
-				temp [i] = 1;
-			else if (int.Parse (test2 [i]) == 2)
-				temp [i] = 6;
-			else if (int.Parse (test2 [i]) == 3)
-				temp [i] = 11;
-			else if (int.Parse (test2 [i]) == 4)
-				temp [i] = 12;
-			else if (int.Parse (test2 [i]) == 5)
-				temp [i] = 13;
-			else if (int.Parse (test2 [i]) == 6)
-				temp [i] = 14;
-			else if (int.Parse (test2 [i]) == 7)
-				temp [i] = 25;
-			else if (int.Parse (test2 [i]) == 8)
-				temp [i] = 26;
-			else if (int.Parse (test2 [i]) == 50)
-				temp [i] = 50;
-			else if (int.Parse (test2 [i]) == 51)
-				temp [i] = 51;
-			else if (int.Parse (test2 [i]) == 52)
-				temp [i] = 52;
-			else if (int.Parse (test2 [i]) == 53)
-				temp [i] = 53;
-			else if (int.Parse (test2 [i]) == 54)
-				temp [i] = 54;
-			else if (int.Parse (test2 [i]) == 60)
-				temp [i] = 60;
-			else if (int.Parse (test2 [i]) == 61)
-				temp [i] = 61;
-			else if (int.Parse (test2 [i]) == 62)
-				temp [i] = 62;
-			else if (int.Parse (test2 [i]) == 63)
-				temp [i] = 63;
-			else if (int.Parse (test2 [i]) == 64)
-				temp [i] = 64;
-			else if (int.Parse (test2 [i]) == 70)
-				temp [i] = 80;
-			else if (int.Parse (test2 [i]) == 71)
-				temp [i] = 81;
-			else if (int.Parse (test2 [i]) == 72)
-				temp [i] = 82;
-			else if (int.Parse (test2 [i]) == 73)
-				temp [i] = 83;
-			else if (int.Parse (test2 [i]) == 74)
-				temp [i] = 84;
-			else if (int.Parse (test2 [i]) == 70)
-				temp [i] = 80;
-			else if (int.Parse (test2 [i]) == 71)
-				temp [i] = 81;
-			else if (int.Parse (test2 [i]) == 72)
-				temp [i] = 82;
-			else if (int.Parse (test2 [i]) == 73)
-				temp [i] = 83;
-			else if (int.Parse (test2 [i]) == 74)
-				temp [i] = 84;
+		for(int i=0;i<delen.Length;i++)
+			if (int.Parse (delen [i]) == 2)
+				items [i] = 6;
+			else if (int.Parse (delen [i]) == 1)
+				items [i] = 1;
+			else if (int.Parse (delen [i]) == 2)
+				items [i] = 6;
+			else if (int.Parse (delen [i]) == 3)
+				items [i] = 11;
+			else if (int.Parse (delen [i]) == 4)
+				items [i] = 12;
+			else if (int.Parse (delen [i]) == 5)
+				items [i] = 13;
+			else if (int.Parse (delen [i]) == 6)
+				items [i] = 14;
+			else if (int.Parse (delen [i]) == 7)
+				items [i] = 25;
+			else if (int.Parse (delen [i]) == 8)
+				items [i] = 26;
+			else if (int.Parse (delen [i]) == 50)
+				items [i] = 50;
+			else if (int.Parse (delen [i]) == 51)
+				items [i] = 51;
+			else if (int.Parse (delen [i]) == 52)
+				items [i] = 52;
+			else if (int.Parse (delen [i]) == 53)
+				items [i] = 53;
+			else if (int.Parse (delen [i]) == 54)
+				items [i] = 54;
+			else if (int.Parse (delen [i]) == 60)
+				items [i] = 60;
+			else if (int.Parse (delen [i]) == 61)
+				items [i] = 61;
+			else if (int.Parse (delen [i]) == 62)
+				items [i] = 62;
+			else if (int.Parse (delen [i]) == 63)
+				items [i] = 63;
+			else if (int.Parse (delen [i]) == 64)
+				items [i] = 64;
+			else if (int.Parse (delen [i]) == 70)
+				items [i] = 80;
+			else if (int.Parse (delen [i]) == 71)
+				items [i] = 81;
+			else if (int.Parse (delen [i]) == 72)
+				items [i] = 82;
+			else if (int.Parse (delen [i]) == 73)
+				items [i] = 83;
+			else if (int.Parse (delen [i]) == 74)
+				items [i] = 84;
+			else if (int.Parse (delen [i]) == 70)
+				items [i] = 80;
+			else if (int.Parse (delen [i]) == 71)
+				items [i] = 81;
+			else if (int.Parse (delen [i]) == 72)
+				items [i] = 82;
+			else if (int.Parse (delen [i]) == 73)
+				items [i] = 83;
+			else if (int.Parse (delen [i]) == 74)
+				items [i] = 84;
 			else
-				temp [i] = 0;
+				items [i] = 0;
 
-		for (int i = 0; i < temp.Length; i++) {
+		for (int i = 0; i < items.Length; i++) {
 			if (i == 0)
-				test = "1,save," + temp [i];
+				inhoud = "1,save," + items [i];
 			else
-				test = test + "," + temp [i];
+				inhoud = inhoud + "," + items [i];
 		}
-		test = test + ",60,61,62,63";
+		inhoud = inhoud + ",60,61,62,63";
 
-		File.WriteAllText (Locatie, test);
+		File.WriteAllText (Locatie, inhoud);
 	}
 
 
 	void Convert2(string Locatie)
 	{
-		string test = File.ReadAllText (Locatie);
-		string[] test2 = test.Split (","[0]);
+		string inhoud = File.ReadAllText (Locatie);
+		string[] delen = inhoud.Split (","[0]);
 		for(int i=2;i<94;i++){
 
-			if (int.Parse (test2 [i]) == 150)
-				test2 [i] = 0 + "";
-			if (int.Parse (test2 [i]) == 151)
-				test2 [i] = 0 + "";
-			if (int.Parse (test2 [i]) == 152)
-				test2 [i] = 0 + "";
+			if (int.Parse (delen [i]) == 150)
+				delen [i] = 0 + "";
+			if (int.Parse (delen [i]) == 151)
+				delen [i] = 0 + "";
+			if (int.Parse (delen [i]) == 152)
+				delen [i] = 0 + "";
 		}
-		test = "";
+		inhoud = "";
 		for(int i=0;i<94;i++)
 		{
 			if(i<93)
-				test=test+test2[i]+",";
+				inhoud=inhoud+delen[i]+",";
 			if(i==93)
-				test=test+test2[i];
+				inhoud=inhoud+delen[i];
 		}
-		File.WriteAllText (Locatie, test);
+		File.WriteAllText (Locatie, inhoud);
 	}
 
-	void Convert3(string Locatie, string[] temp)
+	void Convert3(string Locatie, string[] delen)
 	{
-		int[] s = new int[24];
-		int[] i = new int[24];
-		int[] o = new int[24];
-		int[] p = new int[16];
-		int[] q = new int[4];
-		int[] s1 = new int[24];
-		int[] i1 = new int[24];
-		int[] o1 = new int[24];
-		int[] p1 = new int[16];
-		for (int test = 2; test < 26; test++)
-			s [test - 2] = int.Parse (temp [test]);
-		for (int test = 26; test < 50; test++)
-			i [test - 26] = int.Parse (temp [test]);
-		for (int test = 50; test < 74; test++)
-			o [test - 50] = int.Parse (temp [test]);
-		for (int test = 74; test < 90; test++)
-			p [test - 74] = int.Parse (temp [test]);
-		for (int test = 90; test < 94; test++)
-			q [test - 90] = int.Parse (temp [test]);
+		int[] algemeen = new int[24];
+		int[] magie = new int[24];
+		int[] kruiden = new int[24];
+		int[] kast = new int[16];
+		int[] tools = new int[4];
+		int[] aantalAlgemeen = new int[24];
+		int[] aantalMagie = new int[24];
+		int[] aantalKruiden = new int[24];
+		int[] aantalKast = new int[16];
+		for (int i = 2; i < 26; i++)
+			algemeen [i - 2] = int.Parse (delen [i]);
+		for (int i = 26; i < 50; i++)
+			magie [i - 26] = int.Parse (delen [i]);
+		for (int i = 50; i < 74; i++)
+			kruiden [i - 50] = int.Parse (delen [i]);
+		for (int i = 74; i < 90; i++)
+			kast [i - 74] = int.Parse (delen [i]);
+		for (int i = 90; i < 94; i++)
+			tools [i - 90] = int.Parse (delen [i]);
 		tekst = "3,save,";
-		for (int test = 0; test < s.Length; test++)
-			if (s [test] < 10)
-				tekst = tekst + "0" + s [test] + ",";
+		for (int i = 0; i < algemeen.Length; i++)
+			if (algemeen [i] < 10)
+				tekst = tekst + "0" + algemeen [i] + ",";
 			else
-				tekst = tekst + s [test] + ",";
-		for (int test = 0; test < s1.Length; test++)
-			if (s1 [test] < 10)
-				tekst = tekst + "0" + s1 [test] + ",";
+				tekst = tekst + algemeen [i] + ",";
+		for (int i = 0; i < aantalAlgemeen.Length; i++)
+			if (aantalAlgemeen [i] < 10)
+				tekst = tekst + "0" + aantalAlgemeen [i] + ",";
 			else
-				tekst = tekst + s1 [test] + ",";
-		for (int test = 0; test < i.Length; test++)
-			if (i [test] < 10)
-				tekst = tekst + "0" + i [test] + ",";
+				tekst = tekst + aantalAlgemeen [i] + ",";
+		for (int i = 0; i < magie.Length; i++)
+			if (magie [i] < 10)
+				tekst = tekst + "0" + magie [i] + ",";
 			else
-				tekst = tekst + i [test] + ",";
-		for (int test = 0; test < i1.Length; test++)
-			if (i1 [test] < 10)
-				tekst = tekst + "0" + i1 [test] + ",";
+				tekst = tekst + magie [i] + ",";
+		for (int i = 0; i < aantalMagie.Length; i++)
+			if (aantalMagie [i] < 10)
+				tekst = tekst + "0" + aantalMagie [i] + ",";
 			else
-				tekst = tekst + i1 [test] + ",";
-		for (int test = 0; test < o.Length; test++)
-			if (o [test] < 10)
-				tekst = tekst + "0" + o [test] + ",";
+				tekst = tekst + aantalMagie [i] + ",";
+		for (int i = 0; i < kruiden.Length; i++)
+			if (kruiden [i] < 10)
+				tekst = tekst + "0" + kruiden [i] + ",";
 			else
-				tekst = tekst + o [test] + ",";
-		for (int test = 0; test < o1.Length; test++)
-			if (o1 [test] < 10)
-				tekst = tekst + "0" + o1 [test] + ",";
+				tekst = tekst + kruiden [i] + ",";
+		for (int i = 0; i < aantalKruiden.Length; i++)
+			if (aantalKruiden [i] < 10)
+				tekst = tekst + "0" + aantalKruiden [i] + ",";
 			else
-				tekst = tekst + o1 [test] + ",";
-		for (int test = 0; test < p.Length; test++)
-			if (p [test] < 10)
-				tekst = tekst + "0" + p [test] + ",";
+				tekst = tekst + aantalKruiden [i] + ",";
+		for (int i = 0; i < kast.Length; i++)
+			if (kast [i] < 10)
+				tekst = tekst + "0" + kast [i] + ",";
 			else
-				tekst = tekst + p [test] + ",";
-		for (int test = 0; test < p1.Length; test++)
-			if (p1 [test] < 10)
-				tekst = tekst + "0" + p1 [test] + ",";
+				tekst = tekst + kast [i] + ",";
+		for (int i = 0; i < aantalKast.Length; i++)
+			if (aantalKast [i] < 10)
+				tekst = tekst + "0" + aantalKast [i] + ",";
 			else
-				tekst = tekst + p1 [test] + ",";
-		if (q [3] > 100)
-			q [3] = 63;
-		for (int test = 0; test < 4; test++)
-			if (q [test] < 10)
-				tekst = tekst + "0" + q [test] + ",";
+				tekst = tekst + aantalKast [i] + ",";
+		if (tools [3] > 100)
+			tools [3] = 63;
+		for (int i = 0; i < 4; i++)
+			if (tools [i] < 10)
+				tekst = tekst + "0" + tools [i] + ",";
 			else
-				tekst = tekst + q [test] + ",";
+				tekst = tekst + tools [i] + ",";
 		tekst = tekst + "00,00,00,00";
 		File.WriteAllText (Locatie, tekst);
 	}
 
 
-	void Convert4(string Locatie, string[] temp)
+	void Convert4(string Locatie, string[] delen)
 	{
-		int[] s = new int[24];
-		int[] i = new int[24];
-		int[] o = new int[24];
-		int[] p = new int[24];
-		int[] q = new int[24];
-		int[] r = new int[24];
-		int[] s1 = new int[24];
-		int[] o1 = new int[24];
-		int[] p1 = new int[4];
-		int[] q1 = new int[4];
-		int test;
-		for (test = 2; test < 26; test++)
-			s [test - 2] = int.Parse (temp [test]);
-		for (test = 26; test < 50; test++)
-			i [test - 26] = int.Parse (temp [test]);
-		for (test = 50; test < 74; test++)
-			o [test - 50] = int.Parse (temp [test]);
-		for (test = 74; test < 98; test++)
-			p [test - 74] = int.Parse (temp [test]);
-		for (test = 98; test < 122; test++)
-			q [test - 98] = int.Parse (temp [test]);
-		for (test = 122; test < 146; test++)
-			r [test - 122] = int.Parse (temp [test]);
-		for (test = 146; test < 162; test++)
-			s1 [test - 146] = int.Parse (temp [test]);
-		for (test = 162; test < 178; test++)
-			o1 [test - 162] = int.Parse (temp [test]);
-		for (test = 178; test < 182; test++)
-			p1 [test - 178] = int.Parse (temp [test]);
-		for (test = 182; test < 186; test++)
-			q1 [test - 182] = int.Parse (temp [test]);
+		int[] algemeen = new int[24];
+		int[] aantalAlgemeen = new int[24];
+		int[] magie = new int[24];
+		int[] aantalMagie = new int[24];
+		int[] kruiden = new int[24];
+		int[] aantalKruiden = new int[24];
+		int[] kast = new int[24];
+		int[] aantalKast = new int[24];
+		int[] tools = new int[4];
+		int[] koken = new int[4];
+		int i;
+		for (i = 2; i < 26; i++)
+			algemeen [i - 2] = int.Parse (delen [i]);
+		for (i = 26; i < 50; i++)
+			aantalAlgemeen [i - 26] = int.Parse (delen [i]);
+		for (i = 50; i < 74; i++)
+			magie [i - 50] = int.Parse (delen [i]);
+		for (i = 74; i < 98; i++)
+			aantalMagie [i - 74] = int.Parse (delen [i]);
+		for (i = 98; i < 122; i++)
+			kruiden [i - 98] = int.Parse (delen [i]);
+		for (i = 122; i < 146; i++)
+			aantalKruiden [i - 122] = int.Parse (delen [i]);
+		for (i = 146; i < 162; i++)
+			kast [i - 146] = int.Parse (delen [i]);
+		for (i = 162; i < 178; i++)
+			aantalKast [i - 162] = int.Parse (delen [i]);
+		for (i = 178; i < 182; i++)
+			tools [i - 178] = int.Parse (delen [i]);
+		for (i = 182; i < 186; i++)
+			koken [i - 182] = int.Parse (delen [i]);
 		tekst = "4,save,";
-		for (test = 0; test < s.Length; test++)
-			if (s [test] < 10)
-				tekst = tekst + "0" + s [test] + ",";
+		for (i = 0; i < algemeen.Length; i++)
+			if (algemeen [i] < 10)
+				tekst = tekst + "0" + algemeen [i] + ",";
 			else
-				tekst = tekst + s [test] + ",";
-		for (test = 0; test < i.Length; test++)
-			if (i [test] < 10)
-				tekst = tekst + "0" + i [test] + ",";
+				tekst = tekst + algemeen [i] + ",";
+		for (i = 0; i < aantalAlgemeen.Length; i++)
+			if (aantalAlgemeen [i] < 10)
+				tekst = tekst + "0" + aantalAlgemeen [i] + ",";
 			else
-				tekst = tekst + i [test] + ",";
-		for (test = 0; test < o.Length; test++)
-			if (o [test] < 10)
-				tekst = tekst + "0" + o [test] + ",";
+				tekst = tekst + aantalAlgemeen [i] + ",";
+		for (i = 0; i < magie.Length; i++)
+			if (magie [i] < 10)
+				tekst = tekst + "0" + magie [i] + ",";
 			else
-				tekst = tekst + o [test] + ",";
-		for (test = 0; test < p.Length; test++)
-			if (p [test] < 10)
-				tekst = tekst + "0" + p [test] + ",";
+				tekst = tekst + magie [i] + ",";
+		for (i = 0; i < aantalMagie.Length; i++)
+			if (aantalMagie [i] < 10)
+				tekst = tekst + "0" + aantalMagie [i] + ",";
 			else
-				tekst = tekst + p [test] + ",";
-		for (test = 0; test < q.Length; test++)
-			if (q [test] < 10)
-				tekst = tekst + "0" + q [test] + ",";
+				tekst = tekst + aantalMagie [i] + ",";
+		for (i = 0; i < kruiden.Length; i++)
+			if (kruiden [i] < 10)
+				tekst = tekst + "0" + kruiden [i] + ",";
 			else
-				tekst = tekst + q [test] + ",";
-		for (test = 0; test < r.Length; test++)
-			if (r [test] < 10)
-				tekst = tekst + "0" + r [test] + ",";
+				tekst = tekst + kruiden [i] + ",";
+		for (i = 0; i < aantalKruiden.Length; i++)
+			if (aantalKruiden [i] < 10)
+				tekst = tekst + "0" + aantalKruiden [i] + ",";
 			else
-				tekst = tekst + r [test] + ",";
-		for (test = 0; test < s1.Length; test++)
-			if (s1 [test] < 10)
-				tekst = tekst + "0" + s1 [test] + ",";
+				tekst = tekst + aantalKruiden [i] + ",";
+		for (i = 0; i < kast.Length; i++)
+			if (kast [i] < 10)
+				tekst = tekst + "0" + kast [i] + ",";
 			else
-				tekst = tekst + s1 [test] + ",";
-		for (test = 0; test < o1.Length; test++)
-			if (o1 [test] < 10)
-				tekst = tekst + "0" + o1 [test] + ",";
+				tekst = tekst + kast [i] + ",";
+		for (i = 0; i < aantalKast.Length; i++)
+			if (aantalKast [i] < 10)
+				tekst = tekst + "0" + aantalKast [i] + ",";
 			else
-				tekst = tekst + o1 [test] + ",";
-		for (test = 0; test < p1.Length; test++)
-			if (p1 [test] < 10)
-				tekst = tekst + "0" + p1 [test] + ",";
+				tekst = tekst + aantalKast [i] + ",";
+		for (i = 0; i < tools.Length; i++)
+			if (tools [i] < 10)
+				tekst = tekst + "0" + tools [i] + ",";
 			else
-				tekst = tekst + p1 [test] + ",";
-		for (test = 0; test < q1.Length; test++)
-			if (q1 [test] < 10)
-				tekst = tekst + "0" + q1 [test] + ",";
+				tekst = tekst + tools [i] + ",";
+		for (i = 0; i < koken.Length; i++)
+			if (koken [i] < 10)
+				tekst = tekst + "0" + koken [i] + ",";
 			else
-				tekst = tekst + q1 [test] + ",";
+				tekst = tekst + koken [i] + ",";
 		tekst = tekst + "00,00,00,00";
 		File.WriteAllText (Locatie, tekst);
 	}
