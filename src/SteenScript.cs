@@ -31,8 +31,7 @@ public class SteenScript : MonoBehaviour
 	public virtual void setData(object setKleur)
 	{
 		KleurGetal = RuntimeServices.UnboxInt32(setKleur);
-		int i = default(int);
-		i = 0;
+		int i = 0;
 		while (i < Extensions.get_length(GeenErtsen))
 		{
 			GeenErtsen[i].SetActive(KleurGetal == 0);
@@ -65,8 +64,7 @@ public class SteenScript : MonoBehaviour
 			return;
 		}
 		KleurGetal = getal;
-		int i = default(int);
-		i = 0;
+		int i = 0;
 		while (i < Extensions.get_length(GeenErtsen))
 		{
 			GeenErtsen[i].SetActive(KleurGetal == 0);
@@ -97,8 +95,8 @@ public class SteenScript : MonoBehaviour
 		if (!RuntimeServices.ToBool(MiningScript.menuOpen))
 		{
 			Vector3 afstand = default(Vector3);
-			afstand.x = ((Component)this).transform.position.x - Speler.transform.position.x;
-			afstand.z = ((Component)this).transform.position.z - Speler.transform.position.z;
+			afstand.x = transform.position.x - Speler.transform.position.x;
+			afstand.z = transform.position.z - Speler.transform.position.z;
 			afstandspeler = Mathf.Sqrt(Mathf.Pow(afstand.x, 2f) + Mathf.Pow(afstand.z, 2f));
 			if (MiningScript.getHouweelLevel() > 0 && afstandspeler < 12f && MiningScript.PlaatsVrij())
 			{

@@ -817,7 +817,6 @@ public class InventoryScript : MonoBehaviour {
 		save();
 	}	
 	public virtual void Start (){
-		itemImageList = new Texture2D[ItemScript.itemImageList.Length];
 		itemImageList = ItemScript.itemImageList;
 
 		sPos.x = Screen.width /2;

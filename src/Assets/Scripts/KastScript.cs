@@ -40,15 +40,15 @@ public class KastScript : MonoBehaviour
 		{
 			GUI.Label(new Rect(Screen.width/2-achtergrond.width/2, Screen.height/2-achtergrond.height/2, achtergrond.width, achtergrond.height), achtergrond);
 			Event e = Event.current;
-			GUI.Label(new Rect((float)(Screen.width/2-213), (float)(Screen.height/2-184), (float)200, (float)200), objectnaam, "Titel Label Skin");
-			if (GUI.Button(new Rect((float)(Screen.width/2+108), (float)(Screen.height/2-198), (float)105, (float)50), "Sluiten"))
+			GUI.Label(new Rect(Screen.width/2-213, Screen.height/2-184, 200, 200), objectnaam, "Titel Label Skin");
+			if (GUI.Button(new Rect(Screen.width/2+108, Screen.height/2-198, 105, 50), "Sluiten"))
 			{
 				actief = false;
 				PlaatsHandItemTerug();
 				InventoryScript.SetGeneralInventory(inventoryList, aantalInventoryList);
 				InventoryScript.OpenOfSluitMenu();
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+0), (float)(Screen.height/2-198), (float)50, (float)50), vuilnisbak))
+			if (GUI.Button(new Rect(Screen.width/2+0, Screen.height/2-198, 50, 50), vuilnisbak))
 			{
 				tijdelijkGetal = 0;
 				tijdelijkItem = 0;
@@ -56,398 +56,398 @@ public class KastScript : MonoBehaviour
 				dragItem = itemImageList[ 0];
 				dragIsAan = false;
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+54), (float)(Screen.height/2-198), (float)50, (float)50), vraagteken))
+			if (GUI.Button(new Rect(Screen.width/2+54, Screen.height/2-198, 50, 50), vraagteken))
 			{
 			}
 			GUI.skin = dunneRandenGUI;
-			if (GUI.Button(new Rect((float)(Screen.width/2-218), (float)(Screen.height/2-133), (float)50, (float)50), itemImageList[kastList[0]]))
+			if (GUI.Button(new Rect(Screen.width/2-218, Screen.height/2-133, 50, 50), itemImageList[kastList[0]]))
 			{
 				KastInvKnop(0, e.button);
 			}
 			if (aantalKastList[0]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-218+32), (float)(Screen.height/2-133+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[0], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-218+32, Screen.height/2-133+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[0], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-163), (float)(Screen.height/2-133), (float)50, (float)50), itemImageList[kastList[ 1]]))
+			if (GUI.Button(new Rect(Screen.width/2-163, Screen.height/2-133, 50, 50), itemImageList[kastList[ 1]]))
 			{
 				KastInvKnop(1, e.button);
 			}
 			if (aantalKastList[ 1]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-163+32), (float)(Screen.height/2-133+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 1], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-163+32, Screen.height/2-133+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 1], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-109), (float)(Screen.height/2-133), (float)50, (float)50), itemImageList[kastList[ 2]]))
+			if (GUI.Button(new Rect(Screen.width/2-109, Screen.height/2-133, 50, 50), itemImageList[kastList[ 2]]))
 			{
 				KastInvKnop(2, e.button);
 			}
 			if (aantalKastList[ 2]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-109+32), (float)(Screen.height/2-133+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 2], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-109+32, Screen.height/2-133+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 2], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-55), (float)(Screen.height/2-133), (float)50, (float)50), itemImageList[kastList[ 3]]))
+			if (GUI.Button(new Rect(Screen.width/2-55, Screen.height/2-133, 50, 50), itemImageList[kastList[ 3]]))
 			{
 				KastInvKnop(3, e.button);
 			}
 			if (aantalKastList[ 3]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-55+32), (float)(Screen.height/2-133+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 3], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-55+32, Screen.height/2-133+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 3], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+0), (float)(Screen.height/2-133), (float)50, (float)50), itemImageList[kastList[ 4]]))
+			if (GUI.Button(new Rect(Screen.width/2+0, Screen.height/2-133, 50, 50), itemImageList[kastList[ 4]]))
 			{
 				KastInvKnop(4, e.button);
 			}
 			if (aantalKastList[ 4]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+0+32), (float)(Screen.height/2-133+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 4], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+0+32, Screen.height/2-133+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 4], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+54), (float)(Screen.height/2-133), (float)50, (float)50), itemImageList[kastList[ 5]]))
+			if (GUI.Button(new Rect(Screen.width/2+54, Screen.height/2-133, 50, 50), itemImageList[kastList[ 5]]))
 			{
 				KastInvKnop(5, e.button);
 			}
 			if (aantalKastList[ 5]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+54+32), (float)(Screen.height/2-133+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 5], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+54+32, Screen.height/2-133+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 5], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+108), (float)(Screen.height/2-133), (float)50, (float)50), itemImageList[kastList[ 6]]))
+			if (GUI.Button(new Rect(Screen.width/2+108, Screen.height/2-133, 50, 50), itemImageList[kastList[ 6]]))
 			{
 				KastInvKnop(6, e.button);
 			}
 			if (aantalKastList[ 6]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+108+32), (float)(Screen.height/2-133+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 6], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+108+32, Screen.height/2-133+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 6], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+162), (float)(Screen.height/2-133), (float)50, (float)50), itemImageList[kastList[ 7]]))
+			if (GUI.Button(new Rect(Screen.width/2+162, Screen.height/2-133, 50, 50), itemImageList[kastList[ 7]]))
 			{
 				KastInvKnop(7, e.button);
 			}
 			if (aantalKastList[ 7]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+162+32), (float)(Screen.height/2-133+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 7], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+162+32, Screen.height/2-133+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 7], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-218), (float)(Screen.height/2-79), (float)50, (float)50), itemImageList[kastList[ 8]]))
+			if (GUI.Button(new Rect(Screen.width/2-218, Screen.height/2-79, 50, 50), itemImageList[kastList[ 8]]))
 			{
 				KastInvKnop(8, e.button);
 			}
 			if (aantalKastList[ 8]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-218+32), (float)(Screen.height/2-79+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 8], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-218+32, Screen.height/2-79+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 8], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-163), (float)(Screen.height/2-79), (float)50, (float)50), itemImageList[kastList[ 9]]))
+			if (GUI.Button(new Rect(Screen.width/2-163, Screen.height/2-79, 50, 50), itemImageList[kastList[ 9]]))
 			{
 				KastInvKnop(9, e.button);
 			}
 			if (aantalKastList[ 9]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-163+32), (float)(Screen.height/2-79+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 9], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-163+32, Screen.height/2-79+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 9], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-109), (float)(Screen.height/2-79), (float)50, (float)50), itemImageList[kastList[ 10]]))
+			if (GUI.Button(new Rect(Screen.width/2-109, Screen.height/2-79, 50, 50), itemImageList[kastList[ 10]]))
 			{
 				KastInvKnop(10, e.button);
 			}
 			if (aantalKastList[ 10]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-109+32), (float)(Screen.height/2-79+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 10], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-109+32, Screen.height/2-79+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 10], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-55), (float)(Screen.height/2-79), (float)50, (float)50), itemImageList[kastList[ 11]]))
+			if (GUI.Button(new Rect(Screen.width/2-55, Screen.height/2-79, 50, 50), itemImageList[kastList[ 11]]))
 			{
 				KastInvKnop(11, e.button);
 			}
 			if (aantalKastList[ 11]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-55+32), (float)(Screen.height/2-79+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 11], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-55+32, Screen.height/2-79+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 11], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+0), (float)(Screen.height/2-79), (float)50, (float)50), itemImageList[kastList[ 12]]))
+			if (GUI.Button(new Rect(Screen.width/2+0, Screen.height/2-79, 50, 50), itemImageList[kastList[ 12]]))
 			{
 				KastInvKnop(12, e.button);
 			}
 			if (aantalKastList[ 12]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+0+32), (float)(Screen.height/2-79+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 12], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+0+32, Screen.height/2-79+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 12], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+54), (float)(Screen.height/2-79), (float)50, (float)50), itemImageList[kastList[ 13]]))
+			if (GUI.Button(new Rect(Screen.width/2+54, Screen.height/2-79, 50, 50), itemImageList[kastList[ 13]]))
 			{
 				KastInvKnop(13, e.button);
 			}
 			if (aantalKastList[ 13]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+54+32), (float)(Screen.height/2-79+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 13], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+54+32, Screen.height/2-79+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 13], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+108), (float)(Screen.height/2-79), (float)50, (float)50), itemImageList[kastList[ 14]]))
+			if (GUI.Button(new Rect(Screen.width/2+108, Screen.height/2-79, 50, 50), itemImageList[kastList[ 14]]))
 			{
 				KastInvKnop(14, e.button);
 			}
 			if (aantalKastList[ 14]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+108+32), (float)(Screen.height/2-79+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 14], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+108+32, Screen.height/2-79+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 14], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+162), (float)(Screen.height/2-79), (float)50, (float)50), itemImageList[kastList[ 15]]))
+			if (GUI.Button(new Rect(Screen.width/2+162, Screen.height/2-79, 50, 50), itemImageList[kastList[ 15]]))
 			{
 				KastInvKnop(15, e.button);
 			}
 			if (aantalKastList[ 15]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+162+32), (float)(Screen.height/2-79+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 15], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+162+32, Screen.height/2-79+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 15], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-218), (float)(Screen.height/2-25), (float)50, (float)50), itemImageList[kastList[ 16]]))
+			if (GUI.Button(new Rect(Screen.width/2-218, Screen.height/2-25, 50, 50), itemImageList[kastList[ 16]]))
 			{
 				KastInvKnop(16, e.button);
 			}
 			if (aantalKastList[ 16]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-218+32), (float)(Screen.height/2-25+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 16], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-218+32, Screen.height/2-25+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 16], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-163), (float)(Screen.height/2-25), (float)50, (float)50), itemImageList[kastList[ 17]]))
+			if (GUI.Button(new Rect(Screen.width/2-163, Screen.height/2-25, 50, 50), itemImageList[kastList[ 17]]))
 			{
 				KastInvKnop(17, e.button);
 			}
 			if (aantalKastList[ 17]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-163+32), (float)(Screen.height/2-25+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 17], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-163+32, Screen.height/2-25+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 17], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-109), (float)(Screen.height/2-25), (float)50, (float)50), itemImageList[kastList[ 18]]))
+			if (GUI.Button(new Rect(Screen.width/2-109, Screen.height/2-25, 50, 50), itemImageList[kastList[ 18]]))
 			{
 				KastInvKnop(18, e.button);
 			}
 			if (aantalKastList[ 18]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-109+32), (float)(Screen.height/2-25+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 18], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-109+32, Screen.height/2-25+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 18], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-55), (float)(Screen.height/2-25), (float)50, (float)50), itemImageList[kastList[ 19]]))
+			if (GUI.Button(new Rect(Screen.width/2-55, Screen.height/2-25, 50, 50), itemImageList[kastList[ 19]]))
 			{
 				KastInvKnop(19, e.button);
 			}
 			if (aantalKastList[ 19]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-55+32), (float)(Screen.height/2-25+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 19], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-55+32, Screen.height/2-25+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 19], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+0), (float)(Screen.height/2-25), (float)50, (float)50), itemImageList[kastList[ 20]]))
+			if (GUI.Button(new Rect(Screen.width/2+0, Screen.height/2-25, 50, 50), itemImageList[kastList[ 20]]))
 			{
 				KastInvKnop(20, e.button);
 			}
 			if (aantalKastList[ 20]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+0+32), (float)(Screen.height/2-25+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 20], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+0+32, Screen.height/2-25+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 20], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+54), (float)(Screen.height/2-25), (float)50, (float)50), itemImageList[kastList[ 21]]))
+			if (GUI.Button(new Rect(Screen.width/2+54, Screen.height/2-25, 50, 50), itemImageList[kastList[ 21]]))
 			{
 				KastInvKnop(21, e.button);
 			}
 			if (aantalKastList[ 21]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+54+32), (float)(Screen.height/2-25+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 21], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+54+32, Screen.height/2-25+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 21], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+108), (float)(Screen.height/2-25), (float)50, (float)50), itemImageList[kastList[ 22]]))
+			if (GUI.Button(new Rect(Screen.width/2+108, Screen.height/2-25, 50, 50), itemImageList[kastList[ 22]]))
 			{
 				KastInvKnop(22, e.button);
 			}
 			if (aantalKastList[ 22]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+108+32), (float)(Screen.height/2-25+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 22], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+108+32, Screen.height/2-25+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 22], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+162), (float)(Screen.height/2-25), (float)50, (float)50), itemImageList[kastList[ 23]]))
+			if (GUI.Button(new Rect(Screen.width/2+162, Screen.height/2-25, 50, 50), itemImageList[kastList[ 23]]))
 			{
 				KastInvKnop(23, e.button);
 			}
 			if (aantalKastList[ 23]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+162+32), (float)(Screen.height/2-25+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 23], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+162+32, Screen.height/2-25+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalKastList[ 23], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-218), (float)(Screen.height/2+39), (float)50, (float)50), itemImageList[inventoryList[ 0]]))
+			if (GUI.Button(new Rect(Screen.width/2-218, Screen.height/2+39, 50, 50), itemImageList[inventoryList[ 0]]))
 			{
 				RugzakInvKnop(0, e.button);
 			}
 			if (aantalInventoryList[ 0]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-218+32), (float)(Screen.height/2+39+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 0], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-218+32, Screen.height/2+39+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 0], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-163), (float)(Screen.height/2+39), (float)50, (float)50), itemImageList[inventoryList[ 1]]))
+			if (GUI.Button(new Rect(Screen.width/2-163, Screen.height/2+39, 50, 50), itemImageList[inventoryList[ 1]]))
 			{
 				RugzakInvKnop(1, e.button);
 			}
 			if (aantalInventoryList[ 1]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-163+32), (float)(Screen.height/2+39+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 1], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-163+32, Screen.height/2+39+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 1], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-109), (float)(Screen.height/2+39), (float)50, (float)50), itemImageList[inventoryList[ 2]]))
+			if (GUI.Button(new Rect(Screen.width/2-109, Screen.height/2+39, 50, 50), itemImageList[inventoryList[ 2]]))
 			{
 				RugzakInvKnop(2, e.button);
 			}
 			if (aantalInventoryList[ 2]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-109+32), (float)(Screen.height/2+39+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 2], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-109+32, Screen.height/2+39+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 2], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-55), (float)(Screen.height/2+39), (float)50, (float)50), itemImageList[inventoryList[ 3]]))
+			if (GUI.Button(new Rect(Screen.width/2-55, Screen.height/2+39, 50, 50), itemImageList[inventoryList[ 3]]))
 			{
 				RugzakInvKnop(3, e.button);
 			}
 			if (aantalInventoryList[ 3]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-55+32), (float)(Screen.height/2+39+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 3], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-55+32, Screen.height/2+39+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 3], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+0), (float)(Screen.height/2+39), (float)50, (float)50), itemImageList[inventoryList[ 4]]))
+			if (GUI.Button(new Rect(Screen.width/2+0, Screen.height/2+39, 50, 50), itemImageList[inventoryList[ 4]]))
 			{
 				RugzakInvKnop(4, e.button);
 			}
 			if (aantalInventoryList[ 4]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+0+32), (float)(Screen.height/2+39+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 4], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+0+32, Screen.height/2+39+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 4], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+54), (float)(Screen.height/2+39), (float)50, (float)50), itemImageList[inventoryList[ 5]]))
+			if (GUI.Button(new Rect(Screen.width/2+54, Screen.height/2+39, 50, 50), itemImageList[inventoryList[ 5]]))
 			{
 				RugzakInvKnop(5, e.button);
 			}
 			if (aantalInventoryList[ 5]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+54+32), (float)(Screen.height/2+39+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 5], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+54+32, Screen.height/2+39+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 5], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+108), (float)(Screen.height/2+39), (float)50, (float)50), itemImageList[inventoryList[ 6]]))
+			if (GUI.Button(new Rect(Screen.width/2+108, Screen.height/2+39, 50, 50), itemImageList[inventoryList[ 6]]))
 			{
 				RugzakInvKnop(6, e.button);
 			}
 			if (aantalInventoryList[ 6]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+108+32), (float)(Screen.height/2+39+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 6], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+108+32, Screen.height/2+39+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 6], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+162), (float)(Screen.height/2+39), (float)50, (float)50), itemImageList[inventoryList[ 7]]))
+			if (GUI.Button(new Rect(Screen.width/2+162, Screen.height/2+39, 50, 50), itemImageList[inventoryList[ 7]]))
 			{
 				RugzakInvKnop(7, e.button);
 			}
 			if (aantalInventoryList[ 7]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+162+32), (float)(Screen.height/2+39+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 7], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+162+32, Screen.height/2+39+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 7], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-218), (float)(Screen.height/2+93), (float)50, (float)50), itemImageList[inventoryList[ 8]]))
+			if (GUI.Button(new Rect(Screen.width/2-218, Screen.height/2+93, 50, 50), itemImageList[inventoryList[ 8]]))
 			{
 				RugzakInvKnop(8, e.button);
 			}
 			if (aantalInventoryList[ 8]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-218+32), (float)(Screen.height/2+93+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 8], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-218+32, Screen.height/2+93+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 8], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-163), (float)(Screen.height/2+93), (float)50, (float)50), itemImageList[inventoryList[ 9]]))
+			if (GUI.Button(new Rect(Screen.width/2-163, Screen.height/2+93, 50, 50), itemImageList[inventoryList[ 9]]))
 			{
 				RugzakInvKnop(9, e.button);
 			}
 			if (aantalInventoryList[ 9]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-163+32), (float)(Screen.height/2+93+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 9], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-163+32, Screen.height/2+93+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 9], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-109), (float)(Screen.height/2+93), (float)50, (float)50), itemImageList[inventoryList[ 10]]))
+			if (GUI.Button(new Rect(Screen.width/2-109, Screen.height/2+93, 50, 50), itemImageList[inventoryList[ 10]]))
 			{
 				RugzakInvKnop(10, e.button);
 			}
 			if (aantalInventoryList[ 10]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-109+32), (float)(Screen.height/2+93+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 10], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-109+32, Screen.height/2+93+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 10], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-55), (float)(Screen.height/2+93), (float)50, (float)50), itemImageList[inventoryList[ 11]]))
+			if (GUI.Button(new Rect(Screen.width/2-55, Screen.height/2+93, 50, 50), itemImageList[inventoryList[ 11]]))
 			{
 				RugzakInvKnop(11, e.button);
 			}
 			if (aantalInventoryList[ 11]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-55+32), (float)(Screen.height/2+93+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 11], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-55+32, Screen.height/2+93+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 11], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+0), (float)(Screen.height/2+93), (float)50, (float)50), itemImageList[inventoryList[ 12]]))
+			if (GUI.Button(new Rect(Screen.width/2+0, Screen.height/2+93, 50, 50), itemImageList[inventoryList[ 12]]))
 			{
 				RugzakInvKnop(12, e.button);
 			}
 			if (aantalInventoryList[ 12]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+0+32), (float)(Screen.height/2+93+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 12], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+0+32, Screen.height/2+93+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 12], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+54), (float)(Screen.height/2+93), (float)50, (float)50), itemImageList[inventoryList[ 13]]))
+			if (GUI.Button(new Rect(Screen.width/2+54, Screen.height/2+93, 50, 50), itemImageList[inventoryList[ 13]]))
 			{
 				RugzakInvKnop(13, e.button);
 			}
 			if (aantalInventoryList[ 13]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+54+32), (float)(Screen.height/2+93+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 13], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+54+32, Screen.height/2+93+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 13], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+108), (float)(Screen.height/2+93), (float)50, (float)50), itemImageList[inventoryList[ 14]]))
+			if (GUI.Button(new Rect(Screen.width/2+108, Screen.height/2+93, 50, 50), itemImageList[inventoryList[ 14]]))
 			{
 				RugzakInvKnop(14, e.button);
 			}
 			if (aantalInventoryList[ 14]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+108+32), (float)(Screen.height/2+93+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 14], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+108+32, Screen.height/2+93+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 14], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+162), (float)(Screen.height/2+93), (float)50, (float)50), itemImageList[inventoryList[ 15]]))
+			if (GUI.Button(new Rect(Screen.width/2+162, Screen.height/2+93, 50, 50), itemImageList[inventoryList[ 15]]))
 			{
 				RugzakInvKnop(15, e.button);
 			}
 			if (aantalInventoryList[ 15]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+162+32), (float)(Screen.height/2+93+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 15], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+162+32, Screen.height/2+93+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 15], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-218), (float)(Screen.height/2+148), (float)50, (float)50), itemImageList[inventoryList[ 16]]))
+			if (GUI.Button(new Rect(Screen.width/2-218, Screen.height/2+148, 50, 50), itemImageList[inventoryList[ 16]]))
 			{
 				RugzakInvKnop(16, e.button);
 			}
 			if (aantalInventoryList[ 16]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-218+32), (float)(Screen.height/2+148+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 16], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-218+32, Screen.height/2+148+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 16], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-163), (float)(Screen.height/2+148), (float)50, (float)50), itemImageList[inventoryList[ 17]]))
+			if (GUI.Button(new Rect(Screen.width/2-163, Screen.height/2+148, 50, 50), itemImageList[inventoryList[ 17]]))
 			{
 				RugzakInvKnop(17, e.button);
 			}
 			if (aantalInventoryList[ 17]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-163+32), (float)(Screen.height/2+148+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 17], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-163+32, Screen.height/2+148+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 17], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-109), (float)(Screen.height/2+148), (float)50, (float)50), itemImageList[inventoryList[ 18]]))
+			if (GUI.Button(new Rect(Screen.width/2-109, Screen.height/2+148, 50, 50), itemImageList[inventoryList[ 18]]))
 			{
 				RugzakInvKnop(18, e.button);
 			}
 			if (aantalInventoryList[ 18]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-109+32), (float)(Screen.height/2+148+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 18], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-109+32, Screen.height/2+148+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 18], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2-55), (float)(Screen.height/2+148), (float)50, (float)50), itemImageList[inventoryList[ 19]]))
+			if (GUI.Button(new Rect(Screen.width/2-55, Screen.height/2+148, 50, 50), itemImageList[inventoryList[ 19]]))
 			{
 				RugzakInvKnop(19, e.button);
 			}
 			if (aantalInventoryList[ 19]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2-55+32), (float)(Screen.height/2+148+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 19], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2-55+32, Screen.height/2+148+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 19], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+0), (float)(Screen.height/2+148), (float)50, (float)50), itemImageList[inventoryList[ 20]]))
+			if (GUI.Button(new Rect(Screen.width/2+0, Screen.height/2+148, 50, 50), itemImageList[inventoryList[ 20]]))
 			{
 				RugzakInvKnop(20, e.button);
 			}
 			if (aantalInventoryList[ 20]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+0+32), (float)(Screen.height/2+148+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 20], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+0+32, Screen.height/2+148+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 20], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+54), (float)(Screen.height/2+148), (float)50, (float)50), itemImageList[inventoryList[ 21]]))
+			if (GUI.Button(new Rect(Screen.width/2+54, Screen.height/2+148, 50, 50), itemImageList[inventoryList[ 21]]))
 			{
 				RugzakInvKnop(21, e.button);
 			}
 			if (aantalInventoryList[ 21]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+54+32), (float)(Screen.height/2+148+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 21], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+54+32, Screen.height/2+148+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 21], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+108), (float)(Screen.height/2+148), (float)50, (float)50), itemImageList[inventoryList[ 22]]))
+			if (GUI.Button(new Rect(Screen.width/2+108, Screen.height/2+148, 50, 50), itemImageList[inventoryList[ 22]]))
 			{
 				RugzakInvKnop(22, e.button);
 			}
 			if (aantalInventoryList[ 22]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+108+32), (float)(Screen.height/2+148+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 22], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+108+32, Screen.height/2+148+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 22], string.Empty), "stacklabel");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width/2+162), (float)(Screen.height/2+148), (float)50, (float)50), itemImageList[inventoryList[ 23]]))
+			if (GUI.Button(new Rect(Screen.width/2+162, Screen.height/2+148, 50, 50), itemImageList[inventoryList[ 23]]))
 			{
 				RugzakInvKnop(23, e.button);
 			}
 			if (aantalInventoryList[ 23]>0)
 			{
-				GUI.Label(new Rect((float)(Screen.width/2+162+32), (float)(Screen.height/2+148+33), (float)13, (float)15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 23], string.Empty), "stacklabel");
+				GUI.Label(new Rect(Screen.width/2+162+32, Screen.height/2+148+33, 13, 15), Runtime.RuntimeServices.op_Addition(aantalInventoryList[ 23], string.Empty), "stacklabel");
 			}
-			GUI.Label(new Rect(Input.mousePosition.x, (float)Screen.height-Input.mousePosition.y, (float)50, (float)50), dragItem);
+			GUI.Label(new Rect(Input.mousePosition.x, Screen.height-Input.mousePosition.y, 50, 50), dragItem);
 			if (dragAantal>0)
 			{
-				GUI.Label(new Rect((float)Input.mousePosition.x+22, (float)Screen.height-Input.mousePosition.y+33, (float)20, (float)15), Runtime.RuntimeServices.op_Addition(dragAantal, string.Empty), "stacklabel");
+				GUI.Label(new Rect(Input.mousePosition.x+22, Screen.height-Input.mousePosition.y+33, 20, 15), Runtime.RuntimeServices.op_Addition(dragAantal, string.Empty), "stacklabel");
 			}
 		}
 	}

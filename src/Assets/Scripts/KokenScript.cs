@@ -112,7 +112,7 @@ public class KokenScript : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = rugzakOpmaak;
-		if (!(!actief))
+		if (actief)
 		{
 			if (!EscapeMenuScript.menu)
 			{
@@ -455,7 +455,7 @@ public class KokenScript : MonoBehaviour
 		if (muisknop == 0)
 		{
 			bool stack = false;
-			int ruimteStack = default(int);
+			int ruimteStack = 0;
 			if ((Input.GetKey(KeyCode.LeftShift)) || (Input.GetKey(KeyCode.RightShift)))
 			{
 				if ((muisknop == 0) && (inventoryList[knopnummer] == 21))
@@ -573,7 +573,7 @@ public class KokenScript : MonoBehaviour
 			{
 				if ((tijdelijkItem == 21) || (tijdelijkItem == 0))
 				{
-					int ruimteStack = default(int);
+					int ruimteStack = 0;
 					bool stack = false;
 					if (ItemScript.stackItemList[brandstofType])
 					{
@@ -739,38 +739,36 @@ public class KokenScript : MonoBehaviour
 			temperatuur -= 10f * Time.deltaTime;
 			warmtebalkwaarde = (int)(270f - temperatuur);
 		}
-		float num = temperatuur;
-		if (!(num >= 0f))
+		if (!(temperatuur >= 0f))
 		{
 			temperatuur = 0f;
 		}
 		if ((koken) && (!EscapeMenuScript.menu))
 		{
-			if (!(temperatuur >= (float)mintemp))
+			if (!(temperatuur >= mintemp))
 			{
 				warmteniveau = 1;
 				if (!(gekookt <= 0f))
 				{
-					gekookt -= 0.25f * (float)gekooktTempo * Time.deltaTime;
+					gekookt -= 0.25f * gekooktTempo * Time.deltaTime;
 				}
 			}
-			float num2 = gekookt;
-			if (!(num2 >= 0f))
+			if (!(gekookt >= 0f))
 			{
 				gekookt = 0f;
 			}
-			if (!(temperatuur < (float)mintemp))
+			if (!(temperatuur < mintemp))
 			{
-				gekookt += (float)gekooktTempo * Time.deltaTime;
-				if (!(temperatuur >= (float)maxtemp))
+				gekookt += gekooktTempo * Time.deltaTime;
+				if (!(temperatuur >= maxtemp))
 				{
 					warmteniveau = 2;
 				}
 			}
-			if (!(temperatuur < (float)maxtemp))
+			if (!(temperatuur < maxtemp))
 			{
-				verbrand += (float)verbrandTempo * Time.deltaTime;
-				gekookt += 0.5f * (float)gekooktTempo * Time.deltaTime;
+				verbrand += verbrandTempo * Time.deltaTime;
+				gekookt += 0.5f * gekooktTempo * Time.deltaTime;
 				warmteniveau = 3;
 			}
 			if (!(verbrand < 150f))
@@ -847,17 +845,17 @@ public class KokenScript : MonoBehaviour
 		{
 			return;
 		}
-		int num = default(int);
+		bool opgeslagen = false;
 		if (ItemScript.stackItemList[Voorwerp])
 		{
 			int stackPosition = ItemAanwezig(Voorwerp);
 			if (stackPosition >= 0 && aantalInventoryList[stackPosition] + Aantal <= ItemScript.maxStackList[Voorwerp])
 			{
 				aantalInventoryList[stackPosition] = aantalInventoryList[stackPosition] + Aantal;
-				num = 1;
+				opgeslagen = true;
 			}
 		}
-		if (num != 0)
+		if (opgeslagen)
 		{
 			return;
 		}

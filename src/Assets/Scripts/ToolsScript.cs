@@ -107,7 +107,6 @@ public class ToolsScript : MonoBehaviour {
 		
 	
 	public virtual void  Start (){  //gebeurt 1 keer aan het begin
-		itemImageList = new Texture2D[ItemScript.itemImageList.Length];  //zorgt dat alle plaatjes in de itemImageList komen te staan
 		itemImageList = ItemScript.itemImageList;  //zorgt dat alle plaatjes in de itemImageList komen te staan
 		RefreshTools();
 		setKnoplocaties(false);

@@ -154,11 +154,11 @@ public class overzetten : MonoBehaviour
 		for(int i=2;i<94;i++){
 
 			if (int.Parse (delen [i]) == 150)
-				delen [i] = 0 + "";
+				delen [i] = "0";
 			if (int.Parse (delen [i]) == 151)
-				delen [i] = 0 + "";
+				delen [i] = "0";
 			if (int.Parse (delen [i]) == 152)
-				delen [i] = 0 + "";
+				delen [i] = "0";
 		}
 		inhoud = "";
 		for(int i=0;i<94;i++)
