@@ -26,7 +26,7 @@ public class GebruikScript : MonoBehaviour
 			{
 				RugzakScript.PlaatsItem(ItemPlaats, 0, 0);
 				LevensScript.toevoegen(1);
-				ChatMenuScript.voegToe("De " + ItemNamen[25] + " herstelde je een beetje.");
+				ChatMenuScript.voegToe("De " + ItemNamen[ItemCode] + " herstelde je een beetje.");
 				gebruikt = true;
 			}
 			break;
@@ -35,7 +35,7 @@ public class GebruikScript : MonoBehaviour
 			{
 				RugzakScript.PlaatsItem(ItemPlaats, 0, 0);
 				LevensScript.toevoegen(2);
-				ChatMenuScript.voegToe("De " + ItemNamen[26] + " herstelde je een beetje.");
+				ChatMenuScript.voegToe("De " + ItemNamen[ItemCode] + " herstelde je een beetje.");
 				gebruikt = true;
 			}
 			break;
@@ -44,7 +44,7 @@ public class GebruikScript : MonoBehaviour
 			{
 				RugzakScript.PlaatsItem(ItemPlaats, 0, 0);
 				LevensScript.toevoegen(1);
-				ChatMenuScript.voegToe("De " + ItemNamen[28] + " herstelde je een beetje.");
+				ChatMenuScript.voegToe("De " + ItemNamen[ItemCode] + " herstelde je een beetje.");
 				gebruikt = true;
 			}
 			break;
@@ -53,7 +53,7 @@ public class GebruikScript : MonoBehaviour
 			{
 				RugzakScript.PlaatsItem(ItemPlaats, 0, 0);
 				LevensScript.toevoegen(2);
-				ChatMenuScript.voegToe("De " + ItemNamen[29] + " herstelde je een beetje.");
+				ChatMenuScript.voegToe("De " + ItemNamen[ItemCode] + " herstelde je een beetje.");
 				gebruikt = true;
 			}
 			break;
@@ -62,7 +62,7 @@ public class GebruikScript : MonoBehaviour
 			{
 				RugzakScript.PlaatsKruidenItem(ItemPlaats, 0, 0);
 				LevensScript.toevoegen(1);
-				ChatMenuScript.voegToe("Het " + ItemNamen[500] + " herstelde je een beetje.");
+				ChatMenuScript.voegToe("Het " + ItemNamen[ItemCode] + " herstelde je een beetje.");
 				gebruikt = true;
 			}
 			break;
@@ -71,7 +71,7 @@ public class GebruikScript : MonoBehaviour
 			{
 				RugzakScript.PlaatsKruidenItem(ItemPlaats, 0, 0);
 				LevensScript.toevoegen(1);
-				ChatMenuScript.voegToe("Het " + ItemNamen[501] + " herstelde je een beetje.");
+				ChatMenuScript.voegToe("Het " + ItemNamen[ItemCode] + " herstelde je een beetje.");
 				gebruikt = true;
 			}
 			break;
