@@ -1,4 +1,4 @@
-// J3 nieuw spel, J4 spel laden, J5 verwijderen, J6 oude saves, J7 opslaan en J12 het escapemenu
+// Nieuw spel, spel laden, verwijderen, oude saves, opslaan en het escapemenu
 using System.IO;
 using System.Linq;
 using System.Text;

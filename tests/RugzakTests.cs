@@ -1,4 +1,4 @@
-// J8 rugzak, J9 voorwerpen gebruiken, J10 gereedschap, J11 chat en commando's, J13 het HUD
+// Rugzak, voorwerpen gebruiken, gereedschap, chat en commando's, en het HUD
 using System.Linq;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// J1 het beginscherm en J2 de versiecontrole
+// Het beginscherm en de versiecontrole
 using Xunit;
 
 public class StartTests : Spelen

@@ -1,4 +1,4 @@
-// J14 kast, J15 koken, J16 smelten, J17 mijnen, J18 hakken, J19 vissen, J20 bouwen en J21 het testbeeld
+// Kast, koken, smelten, mijnen, hakken, vissen, bouwen en het testbeeld
 using System;
 using System.IO;
 using System.Linq;
