@@ -202,13 +202,13 @@ public class ToolsScript : MonoBehaviour {
 	
 	
 	public virtual void  AddTool( int toolplaats, bool vanuitrugzak){
-		int i;
+		int item;
 		if (vanuitrugzak) {
 			if (((InventoryScript.tijdelijkItem >= 50) && (InventoryScript.tijdelijkItem <= 99)) || (InventoryScript.tijdelijkItem == 0)) {
 				huidigeToolPlaats = 0;
-				i = InventoryScript.tijdelijkItem;
+				item = InventoryScript.tijdelijkItem;
 				InventoryScript.tijdelijkItem = tools[toolplaats];
-				tools[toolplaats] = i;
+				tools[toolplaats] = item;
 				InventoryScript.dragItem = itemImageList[InventoryScript.tijdelijkItem];
 				InventoryScript.dragIsAan = true;
 				InventoryScript.afkomstItem = 24+toolplaats;
@@ -217,9 +217,9 @@ public class ToolsScript : MonoBehaviour {
 		} else {
 			if (((KastScript.tijdelijkItem >= 50) && (KastScript.tijdelijkItem <= 99)) || (KastScript.tijdelijkItem == 0)) {
 				huidigeToolPlaats = 0;
-				i = KastScript.tijdelijkItem;
+				item = KastScript.tijdelijkItem;
 				KastScript.tijdelijkItem = tools[toolplaats];
-				tools[toolplaats] = i;
+				tools[toolplaats] = item;
 				KastScript.dragItem = itemImageList[KastScript.tijdelijkItem];
 				KastScript.dragIsAan = true;
 				RefreshTools();

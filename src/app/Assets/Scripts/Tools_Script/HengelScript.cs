@@ -27,13 +27,13 @@ public class HengelScript : MonoBehaviour
 		{
 			if(Inventory.PlaatsVrij())
         	{
-				int extra;
+				int kans;
 				int item;
 				
-				extra = Random.Range(0,2);
+				kans = Random.Range(0,2);
 				
-				if(extra == 0) { item = 25; }
-				else if (extra == 1) { item = 28; }
+				if(kans == 0) { item = 25; }
+				else if (kans == 1) { item = 28; }
 				else { item = 0; }
 				
 				Inventory.Toevoegen(item, 0);
